@@ -24,7 +24,7 @@ namespace Gunslinger
                     _warehouseService = new Warehouse
                     {
                         Proxy = new WebProxy(),
-                        Url = @"http://service.example/warehouse.asmx",
+                        Url = System.Configuration.ConfigurationManager.AppSettings["WarehouseServiceUrl"] ?? @"http://service.example/warehouse.asmx",
                         Timeout = 20000
                     };
                 }

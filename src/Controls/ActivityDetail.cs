@@ -191,7 +191,7 @@ namespace Gunslinger.Controls
                     case ConsignmentMode.Pick:
                     case ConsignmentMode.PickAndPack:
                         // how many are complete?
-                        var complete = consignment.Picks.Count(p => p.StatusId == (int)PickStatus.Complete);
+                        var complete = consignment.Picks.Count(p => p.StatusId == (int)PickStatus.Picked);
                         lblPicks.Text = string.Format("{0}/{1}", complete, consignment.Picks.Length);
                         lblPicks.ForeColor = System.Drawing.Color.Red;
                         break;

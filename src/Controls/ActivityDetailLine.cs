@@ -14,7 +14,7 @@ namespace Gunslinger.Controls
         {
             lblId.Text = pick.ActivityId.ToString();
             // The done mark is shown only for picks whose status is Complete.
-            pbDone.Visible = (pick.StatusId == (int)PickStatus.Complete);
+            pbDone.Visible = (pick.StatusId == (int)PickStatus.Picked);
         }
     }
 }

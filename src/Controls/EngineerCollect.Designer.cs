@@ -33,7 +33,7 @@ namespace Gunslinger.Controls
             this.pbClear = new System.Windows.Forms.PictureBox();
             this.lblConfirm = new System.Windows.Forms.Label();
             this.btnAccept = new System.Windows.Forms.Button();
-            this.signPad = new Gunslinger.SignPad();
+            this.signPad = new Gunslinger.Controls.SignPad();
             this.pnlList = new System.Windows.Forms.Panel();
             this.pbIcon = new System.Windows.Forms.PictureBox();
             this.lblHeading = new System.Windows.Forms.Label();

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Gunslinger.Vector;
-using OpenNETCF.Drawing;
 
 namespace Gunslinger.Controls
 {

@@ -416,6 +416,7 @@ namespace Gunslinger.Controls
 			line.Status = 3;
 			Gun.RackList.Hide();
 			Gun.TaskList.BringToFront();
+			Gun.BarcodeScannedCallback = BarcodeScanned;
 			// The back-menu callback is popped twice, once here and once after UpdateStatus.
 			// UpdateStatus may pop and push again, and the stack ends with a null entry on top.
 			Gun.PopBackMenuCallback();

@@ -34,7 +34,7 @@ namespace Gunslinger.Utilities
         /// Every failure is swallowed so logging can never throw into the caller; a null exception
         /// writes nothing.
         /// </summary>
-        public static void SaveException(Exception ex, params string[] source)
+        public static void SaveException(this Exception ex, params string[] source)
         {
             try
             {

@@ -10,13 +10,13 @@ namespace Gunslinger.Utilities
     public class SymbolScanner : IScanner, IDisposable
     {
         #region Fields
-        readonly Barcode.Barcode _barcode;
+        readonly Symbol.Barcode.Barcode _barcode;
         #endregion
 
         #region Constructors
         public SymbolScanner()
         {
-            _barcode = new Barcode.Barcode();
+            _barcode = new Symbol.Barcode.Barcode();
             _barcode.OnRead += _barcode_OnRead;
         }
         #endregion
