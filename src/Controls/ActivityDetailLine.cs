@@ -13,7 +13,7 @@ namespace Gunslinger.Controls
         public void LoadPick(PickDto pick)
         {
             lblId.Text = pick.ActivityId.ToString();
-            // The done mark is shown only for picks whose status is Complete.
+            // The done mark is shown only for picks whose status is Picked.
             pbDone.Visible = (pick.StatusId == (int)PickStatus.Picked);
         }
     }

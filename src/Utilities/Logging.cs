@@ -10,7 +10,7 @@ namespace Gunslinger.Utilities
         /// <summary>
         /// Relative path; each exception is one XML file here, named by tick count.
         /// </summary>
-        private const string FolderPath = "Application Data\\Gunslinger\\Exceptions";
+        private static readonly string FolderPath = Path.Combine("Application Data", Path.Combine("Gunslinger", "Exceptions"));
 
         public static string Username { get; set; }
         public static string Version { get; set; }
@@ -54,7 +54,7 @@ namespace Gunslinger.Utilities
                     Version = Version,
                     Data = source
                 };
-                var fileName = string.Format("{0}\\{1}.xml", FolderPath.TrimEnd('\\'), DateTime.Now.Ticks);
+                var fileName = Path.Combine(FolderPath, DateTime.Now.Ticks + ".xml");
                 Serialisation.SerialiseToFile(data, fileName);
             }
             catch { }
