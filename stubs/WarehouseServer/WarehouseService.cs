@@ -222,6 +222,17 @@ namespace WarehouseServer
             return SetStatus(FindPick(id), userId, status);
         }
 
+        public PickDto[] GetAvailablePuttingAway_V2(int warehouseId)
+        {
+            return Open(PickKind.PutAway, warehouseId).Select(p => PickOf(p, false)).ToArray();
+        }
+
+        /// <summary>Van returns and cancelled picks.</summary>
+        public PickDto[] GetVanReturns(int warehouseId)
+        {
+            return Open(PickKind.Return, warehouseId).Select(p => PickOf(p, false)).ToArray();
+        }
+
         /// <summary>A normal pick's items, with the locations of its warehouse that hold each.</summary>
         public StockDto[] GetPickStock(int pickId)
         {

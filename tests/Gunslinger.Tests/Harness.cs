@@ -10,6 +10,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Gunslinger;
+using Gunslinger.Controls;
 using WarehouseServer;
 using Xunit;
 
@@ -212,6 +213,27 @@ namespace Gunslinger.Tests
             var item = Screen.Get<Control>(Gun.FunctionList, "pnlSelect").Controls.Cast<Control>()
                 .First(p => p.Controls.Cast<Control>().Any(c => c.Text == label));
             Screen.Tap(item);
+        }
+
+        /// <summary>The jobs the activity list shows.</summary>
+        protected int[] Rows()
+        {
+            return Screen.Get<ActivitiyLine[]>(Gun.ActivityList, "PickLines").Where(l => l != null && l.Visible)
+                .Select(l => l.Activity.ActivityId).ToArray();
+        }
+
+        /// <summary>Taps the row of a job in the activity list.</summary>
+        protected void OpenRow(int activityId)
+        {
+            var line = Screen.Get<ActivitiyLine[]>(Gun.ActivityList, "PickLines")
+                .First(l => l != null && l.Visible && l.Activity.ActivityId == activityId);
+            Screen.Tap(line, "pnlBack");
+        }
+
+        /// <summary>A read of the handheld's scanner, as the screen that is active gets it.</summary>
+        protected static void Scan(string code)
+        {
+            Gun.BarcodeScanned(code);
         }
 
         public void Dispose()

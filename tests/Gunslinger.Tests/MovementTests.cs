@@ -1,0 +1,113 @@
+using System.Linq;
+using System.Windows.Forms;
+using Gunslinger.Controls;
+using Xunit;
+
+namespace Gunslinger.Tests
+{
+    /// <summary>Stock Movement, Put Away Stock and Returns, all through the StockMovement screen.</summary>
+    public class MovementTests : AppTest
+    {
+        private static void Move(string quantity)
+        {
+            Screen.Type(Gun.StockMovement, "txtQuantity", quantity);
+            Screen.Tap(Gun.StockMovement, "btnMove");
+        }
+
+        [Fact]
+        public void StockMovementMovesPartOfALocationsStock()
+        {
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Stock Movement");
+                Assert.True(Gun.StockMovement.Visible);
+                Scan("BOLT-M8");
+                Assert.Equal(4, Screen.All<RackLine>(Screen.Get<Panel>(Gun.StockMovement, "pnlLocations")).Count);
+                Scan("A-01-01");
+                Scan("B-01-01");
+                Move("50");
+                Assert.Equal("Only 40 are available in the location!", Boxes.Last.Split(new[] { ": " }, 2, System.StringSplitOptions.None)[1]);
+                Assert.Equal(40, Balance(1, 110));
+                Move("15");
+                Assert.Equal(25, Balance(1, 110));
+                Assert.Equal(25, Balance(1, 113));
+                var history = Screen.Get<HistoryLine[]>(Gun.History, "_lines")[0];
+                Assert.Contains("15 x BOLT-M8 from A-01-01 to B-01-01", Screen.Get<Label>(history, "lblNarrative").Text);
+            });
+        }
+
+        [Fact]
+        public void MovementRefusesAZeroOrNonNumericQuantity()
+        {
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Stock Movement");
+                Scan("NUT-M8");
+                Scan("A-02-01");
+                Scan("A-01-01");
+                Move("0");
+                Move("ten");
+                Assert.Equal(new[] { ": Enter a number!", ": Enter a number!" }, Boxes.Shown);
+                Assert.Equal(30, Balance(2, 112));
+            });
+        }
+
+        [Fact]
+        public void PutAwayMovesEachItemFromGoodsInAndLeavesTheList()
+        {
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Put Away Stock");
+                Assert.Equal(new[] { 6001, 6002 }, Rows());
+                OpenRow(6001);
+                Screen.Tap(Gun.TaskList, "btnAction");
+                Scan("DRILL-18");
+                Assert.True(Gun.StockMovement.Visible);
+                Scan("A-02-01");
+                Move("4");
+                Scan("TAPE-50");
+                Scan("B-01-01");
+                Move("12");
+                Assert.False(Gun.StockMovement.Visible);
+                var finish = Screen.Get<Button>(Gun.TaskList, "btnAction");
+                Assert.Equal(System.Drawing.Color.Green, finish.BackColor);
+                Screen.Tap(finish);
+                Assert.Equal(new[] { 6002 }, Rows());
+            });
+            Assert.Equal(0, Balance(4, 101));
+            Assert.Equal(4, Balance(4, 112));
+            Assert.Equal(12, Balance(5, 113));
+            Assert.Equal(3, Data.Picks.Single(p => p.Id == 6001).Status);
+        }
+
+        [Fact]
+        public void ReturnsMoveAVanReturnAndACancelledPick()
+        {
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Returns");
+                Assert.Equal(new[] { 7001, 7002 }, Rows());
+                OpenRow(7001);
+                Screen.Tap(Gun.TaskList, "btnAction");
+                Scan("GLOVE-L");
+                Move("5");
+                Screen.Tap(Gun.TaskList, "btnAction");
+                OpenRow(7002);
+                Screen.Tap(Gun.TaskList, "btnAction");
+                Scan("ROUTER-X");
+                Move("3");
+                Scan("A-02-01");
+                Move("2");
+                Screen.Tap(Gun.TaskList, "btnAction");
+                Assert.Empty(Rows());
+                Assert.Equal(new[] { ": Only 2 needed to complete!" }, Boxes.Shown.Where(b => b.Contains("Only")));
+            });
+            Assert.Equal(5, Balance(6, 102));
+            Assert.Equal(10, Balance(7, 112));
+        }
+    }
+}
