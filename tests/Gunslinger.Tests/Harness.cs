@@ -115,6 +115,8 @@ namespace Gunslinger.Tests
 
         public static void Tap(Control control)
         {
+            if (!control.Enabled)
+                throw new InvalidOperationException(control.Name + " is disabled");
             typeof(Control).GetMethod("OnClick", Flags).Invoke(control, new object[] { EventArgs.Empty });
         }
 
@@ -211,7 +213,7 @@ namespace Gunslinger.Tests
         protected void Task(string label)
         {
             var item = Screen.Get<Control>(Gun.FunctionList, "pnlSelect").Controls.Cast<Control>()
-                .First(p => p.Controls.Cast<Control>().Any(c => c.Text == label));
+                .First(p => p.Controls.Cast<Control>().Any(c => c.Text == label && c.Top >= 0));
             Screen.Tap(item);
         }
 
