@@ -120,6 +120,20 @@ namespace Gunslinger.Tests
             typeof(Control).GetMethod("OnClick", Flags).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>A pen stroke across a control.</summary>
+        public static void Stroke(Control pad)
+        {
+            Mouse(pad, "OnMouseDown", 10, 10);
+            Mouse(pad, "OnMouseMove", 60, 30);
+            Mouse(pad, "OnMouseMove", 120, 15);
+            Mouse(pad, "OnMouseUp", 120, 15);
+        }
+
+        private static void Mouse(Control control, string name, int x, int y)
+        {
+            typeof(Control).GetMethod(name, Flags).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
         public static void Tap(object owner, string name)
         {
             Tap(Get<Control>(owner, name));

@@ -1,0 +1,110 @@
+using System.Linq;
+using System.Windows.Forms;
+using Gunslinger.Controls;
+using Xunit;
+
+namespace Gunslinger.Tests
+{
+    /// <summary>Pick Lists, from the list to the delivery label, and the pick detail.</summary>
+    public class PickTests : AppTest
+    {
+        internal static void PickFrom(string location, string stockCode, string quantity)
+        {
+            Scan(location);
+            Scan(stockCode);
+            Screen.Type(Gun.RackList, "txtQuantity", quantity);
+            Screen.Tap(Gun.RackList, "btnOK");
+        }
+
+        /// <summary>Finish, then the delivery options: package type, quantity, weight and dimensions.</summary>
+        internal static DeliveryOptions Deliver(string weight)
+        {
+            Screen.Tap(Gun.TaskList, "btnAction");
+            var options = Screen.Get<DeliveryOptions>(Gun.TaskList, "deliveryOptions");
+            Assert.True(options.Visible);
+            Screen.Get<ComboBox>(options, "cboPackageType").SelectedIndex = 0;
+            Screen.Type(options, "txtQuantity", "1");
+            Screen.Type(options, "txtWeight", weight);
+            Screen.Type(options, "txtLength", "40");
+            Screen.Type(options, "txtWidth", "30");
+            Screen.Type(options, "txtHeight", "20");
+            Screen.Tap(options, "btnFinish");
+            return options;
+        }
+
+        [Fact]
+        public void PickListIsPickedCompletedAndLabelled()
+        {
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Pick Lists");
+                Assert.Equal(new[] { 5001, 5002, 5003 }, Rows());
+                Assert.Equal(new[] { 5004 }, Gun.Shortage);
+                OpenRow(5001);
+                Screen.Tap(Gun.TaskList, "btnAction");
+                Scan("BOLT-M8");
+                Assert.True(Gun.RackList.Visible);
+                PickFrom("A-01-01", "BOLT-M8", "12");
+                Assert.Equal(": Only 10 needed to complete!", Boxes.Last);
+                Screen.Type(Gun.RackList, "txtQuantity", "6");
+                Screen.Tap(Gun.RackList, "btnOK");
+                PickFrom("A-01-02", "BOLT-M8", "4");
+                Assert.False(Gun.RackList.Visible);
+                Scan("NUT-M8");
+                PickFrom("A-02-01", "NUT-M8", "20");
+                var options = Deliver("3.5");
+                Assert.Equal("A label for consignment 'PL5001' has been successfully printed off!",
+                    Screen.Get<Label>(options, "lblResult").Text);
+                Screen.Tap(options, "btnOk");
+                Assert.Equal(new[] { 5002, 5003, 5004 }, Rows());
+            });
+            Assert.Equal(34, Balance(1, 110));
+            Assert.Equal(21, Balance(1, 111));
+            Assert.Equal(10, Balance(2, 112));
+            var pick = Data.Picks.Single(p => p.Id == 5001);
+            Assert.Equal(new[] { 10, 20 }, pick.Items.Select(i => i.Processed));
+            Assert.Equal(3, pick.Status);
+            Assert.Equal(40, pick.Length);
+            Assert.True(pick.LabelPrinted);
+        }
+
+        [Fact]
+        public void PickRefusesAStockCodeNotOnThePick()
+        {
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Pick Lists");
+                OpenRow(5003);
+                Screen.Tap(Gun.TaskList, "btnAction");
+                Scan("BOLT-M8");
+                Assert.Equal("Warning: Not a valid stock code!", Boxes.Last);
+                Assert.False(Gun.RackList.Visible);
+            });
+        }
+
+        [Fact]
+        public void PickDetailShowsStatusDatesAndItems()
+        {
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Pick Lists");
+                var line = Screen.Get<ActivitiyLine[]>(Gun.ActivityList, "PickLines")[0];
+                Screen.Tap(line, "pbInfo");
+                var detail = Gun.ActivityDetail;
+                Assert.True(detail.Visible);
+                Assert.Equal("Pick 5001 Details", Screen.Get<Label>(detail, "lblHeading").Text);
+                Assert.Equal("Waiting", Screen.Get<Label>(detail, "lblStatus").Text);
+                Assert.StartsWith("Required: 12/15/2026", Screen.Get<Label>(detail, "lblWhen").Text);
+                Assert.StartsWith("Created: 12/12/2026", Screen.Get<Label>(detail, "lblCreated").Text);
+                var items = Screen.Get<Panel>(detail, "pnlThings").Controls.OfType<ActivityStockLine>()
+                    .Select(s => Screen.Get<Label>(s, "lblCode").Text);
+                Assert.Equal(new[] { "NUT-M8", "BOLT-M8" }, items);
+                Screen.Back();
+                Assert.False(detail.Visible);
+            });
+        }
+    }
+}
