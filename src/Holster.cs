@@ -421,6 +421,7 @@ namespace Gunslinger
                     cbWarehouse.ValueMember = "WarehouseId";
                     cbWarehouse.DisplayMember = "Name";
                     cbWarehouse.DataSource = warehouses;
+                    cbWarehouse.SelectedIndex = -1;
                     cbWarehouse.Enabled = true;
                     cbWarehouse.SelectedIndexChanged += cbWarehouse_SelectedIndexChanged;
                     lblWH.ForeColor = Color.Black;

@@ -449,14 +449,14 @@ namespace Gunslinger.Controls
             this.pnlLocations.BackColor = System.Drawing.Color.White;
             this.pnlLocations.Location = new System.Drawing.Point(0, 70);
             this.pnlLocations.Name = "pnlLocations";
-            this.pnlLocations.Size = new System.Drawing.Size(240, 76);
+            this.pnlLocations.Size = new System.Drawing.Size(240, 74);
             // 
             // lblFrom
             // 
             this.lblFrom.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.lblFrom.Location = new System.Drawing.Point(4, 150);
+            this.lblFrom.Location = new System.Drawing.Point(4, 146);
             this.lblFrom.Name = "lblFrom";
-            this.lblFrom.Size = new System.Drawing.Size(232, 16);
+            this.lblFrom.Size = new System.Drawing.Size(232, 20);
             // 
             // btnInto
             // 
@@ -484,7 +484,6 @@ namespace Gunslinger.Controls
             // 
             // btnMove
             // 
-            this.btnMove.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
             this.btnMove.Location = new System.Drawing.Point(122, 192);
             this.btnMove.Name = "btnMove";
             this.btnMove.Size = new System.Drawing.Size(116, 22);

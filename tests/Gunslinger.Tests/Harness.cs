@@ -115,8 +115,8 @@ namespace Gunslinger.Tests
 
         public static void Tap(Control control)
         {
-            if (!control.Enabled)
-                throw new InvalidOperationException(control.Name + " is disabled");
+            if (!control.Enabled || !control.Visible)
+                throw new InvalidOperationException(control.Name + " is disabled or hidden");
             typeof(Control).GetMethod("OnClick", Flags).Invoke(control, new object[] { EventArgs.Empty });
         }
 
@@ -147,7 +147,6 @@ namespace Gunslinger.Tests
         public static void Choose(ComboBox box, int index)
         {
             box.SelectedIndex = index;
-            typeof(ComboBox).GetMethod("OnSelectedIndexChanged", Flags).Invoke(box, new object[] { EventArgs.Empty });
         }
 
         /// <summary>The visible controls of a type inside a control, in the order they are drawn.</summary>
@@ -221,6 +220,8 @@ namespace Gunslinger.Tests
             Start();
             Login(user, pin);
             Screen.Choose(Screen.Get<ComboBox>(Holster, "cbWarehouse"), 0);
+            if (!Gun.FunctionList.Visible)
+                throw new InvalidOperationException("The task menu did not open");
         }
 
         /// <summary>Taps a row of the task menu by its label.</summary>

@@ -99,8 +99,8 @@ namespace Gunslinger.Tests
                 OpenRow(7002);
                 Screen.Tap(Gun.TaskList, "btnAction");
                 Scan("ROUTER-X");
-                Move("3");
                 Scan("A-02-01");
+                Move("3");
                 Move("2");
                 Screen.Tap(Gun.TaskList, "btnAction");
                 Assert.Empty(Rows());
