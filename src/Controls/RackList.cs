@@ -101,8 +101,9 @@ namespace Gunslinger.Controls
                 Gun.TaskList.PickComplete(_pickLine);
             }
 
-            // reset back menu
+            // reset back menu and give the pick list its scanner back
             Gun.PopBackMenuCallback();
+            Gun.BarcodeScannedCallback = Gun.TaskList.BarcodeScanned;
 
             // remove display
             SendToBack();

@@ -85,6 +85,25 @@ namespace Gunslinger.Tests
         }
 
         [Fact]
+        public void BackFromAnItemGivesThePickListTheScanner()
+        {
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Pick Lists");
+                OpenRow(5001);
+                Screen.Tap(Gun.TaskList, "btnAction");
+                Scan("BOLT-M8");
+                Screen.Back();
+                Assert.False(Gun.RackList.Visible);
+                Scan("NUT-M8");
+                Assert.True(Gun.RackList.Visible);
+                Assert.Equal("NUT-M8", Screen.Get<Label>(Gun.RackList, "lblStockCode").Text);
+                Assert.Empty(Boxes.Shown);
+            });
+        }
+
+        [Fact]
         public void PickDetailShowsStatusDatesAndItems()
         {
             Ui.Run(() =>
