@@ -356,7 +356,7 @@ namespace WarehouseServer
             pick.Width = width;
             pick.Height = height;
             pick.Quantity = quantity;
-            var consignment = _data.Consignments.FirstOrDefault(c => c.Id == pick.ConsignmentId);
+            var consignment = FindConsignment(pick.ConsignmentId);
             if (consignment != null && PicksOf(consignment).All(p => p.Status == Picked))
                 consignment.Status = (int)Gunslinger.ConsignmentStatuses.Picked;
             return true;
@@ -367,7 +367,7 @@ namespace WarehouseServer
             var pick = FindPick(pickListId);
             if (pick == null || pick.Status != Picked)
                 return new PrintDeliveryLabelResult { Response = PrintLabelResponse.Error };
-            var consignment = _data.Consignments.FirstOrDefault(c => c.Id == pick.ConsignmentId);
+            var consignment = FindConsignment(pick.ConsignmentId);
             var response = pick.LabelPrinted ? PrintLabelResponse.LabelAlreadyPrinted : PrintLabelResponse.Success;
             pick.LabelPrinted = true;
             return new PrintDeliveryLabelResult
@@ -469,7 +469,7 @@ namespace WarehouseServer
         /// <summary>Dispatches the consignment and answers the ids still waiting for the courier.</summary>
         public int[] DispatchConsignmentRemainingIds(int consignmentId, int courierId, int userId)
         {
-            var consignment = _data.Consignments.FirstOrDefault(c => c.Id == consignmentId);
+            var consignment = FindConsignment(consignmentId);
             if (consignment == null || consignment.Status != 3 || consignment.CourierId != courierId)
                 return null;
             consignment.Status = 4;
@@ -481,7 +481,7 @@ namespace WarehouseServer
         /// <summary>All the consignment's picks, or only those still to pick; with their items if asked.</summary>
         public PickDto[] GetPicksByConsignment(int consignmentId, bool includeAll, bool includeStock)
         {
-            var consignment = _data.Consignments.FirstOrDefault(c => c.Id == consignmentId);
+            var consignment = FindConsignment(consignmentId);
             if (consignment == null)
                 return null;
             return PicksOf(consignment).Where(p => includeAll || p.Status != Picked).Select(p => PickOf(p, includeStock)).ToArray();
@@ -490,7 +490,7 @@ namespace WarehouseServer
         /// <summary>From its picks' packages: their weights and quantities added, the largest sides.</summary>
         public DimensionDto SuggestedConsignmentDimensions(int consignmentId)
         {
-            var consignment = _data.Consignments.FirstOrDefault(c => c.Id == consignmentId);
+            var consignment = FindConsignment(consignmentId);
             return consignment == null ? null : Dimensions(PicksOf(consignment));
         }
 
@@ -526,7 +526,7 @@ namespace WarehouseServer
         /// </summary>
         public string ConfigureConsignment(int userId, int consignmentId, int courierId, int packageConfigId, decimal weight, int length, int width, int height, int quantity, bool validate)
         {
-            var consignment = _data.Consignments.FirstOrDefault(c => c.Id == consignmentId);
+            var consignment = FindConsignment(consignmentId);
             var option = _data.CourierOptions.FirstOrDefault(o => o.Id == packageConfigId && o.CourierId == courierId);
             if (consignment == null || consignment.Status != 2 || option == null || quantity <= 0)
                 return null;
@@ -545,7 +545,7 @@ namespace WarehouseServer
 
         public PrintDeliveryLabelResult PrintConsignmentLabel(int consignmentId, int pickerUserId)
         {
-            var consignment = _data.Consignments.FirstOrDefault(c => c.Id == consignmentId);
+            var consignment = FindConsignment(consignmentId);
             if (consignment == null || consignment.Status != 3)
                 return new PrintDeliveryLabelResult { Response = PrintLabelResponse.Error };
             return new PrintDeliveryLabelResult { Response = PrintLabelResponse.Success, ConsignmentReference = consignment.Reference };
@@ -553,7 +553,7 @@ namespace WarehouseServer
 
         public string ProcessConsignmentCollection(int consignmentId, int userId, byte[] signature)
         {
-            var consignment = _data.Consignments.FirstOrDefault(c => c.Id == consignmentId);
+            var consignment = FindConsignment(consignmentId);
             if (consignment == null || !consignment.ForCollection || consignment.Status != 2)
                 return string.Format("Consignment {0} is not waiting for collection!", consignmentId);
             consignment.Status = 4;
@@ -594,6 +594,11 @@ namespace WarehouseServer
         private Pick FindPick(int id)
         {
             return _data.Picks.FirstOrDefault(p => p.Id == id);
+        }
+
+        private Consignment FindConsignment(int id)
+        {
+            return _data.Consignments.FirstOrDefault(c => c.Id == id);
         }
 
         private static PickItem ItemOf(Pick pick, int stockId)
