@@ -233,7 +233,7 @@ namespace WarehouseServer
             return Open(PickKind.Return, warehouseId).Select(p => PickOf(p, false)).ToArray();
         }
 
-        /// <summary>A normal pick's items, with the locations of its warehouse that hold each.</summary>
+        /// <summary>A normal pick's items, with the storage locations of its warehouse that hold each.</summary>
         public StockDto[] GetPickStock(int pickId)
         {
             var pick = FindPick(pickId);
@@ -243,7 +243,7 @@ namespace WarehouseServer
             return pick.Items.Select(i =>
             {
                 var stock = ItemOf(i);
-                stock.Locations = site.Locations.Where(l => Quantity(i.StockId, l.Id) > 0)
+                stock.Locations = site.Locations.Where(l => l.Type == WarehouseLocationType.Storage && Quantity(i.StockId, l.Id) > 0)
                     .Select(l => LocationOf(l.Id, i.StockId)).ToArray();
                 return stock;
             }).ToArray();
