@@ -63,6 +63,7 @@ namespace Gunslinger.Controls
             btnStock.Enabled = true;
             Start();
             LoadStock(null);
+            Gun.Finished();
         }
 
         /// <summary>
@@ -122,7 +123,6 @@ namespace Gunslinger.Controls
             Gun.GunStatus.Show();
             Show();
             BringToFront();
-            Gun.Finished();
         }
 
         private void Deactivate()
@@ -165,15 +165,17 @@ namespace Gunslinger.Controls
         }
 
         /// <summary>
-        /// A location that lists the item chooses where to move from, until one is chosen; any
-        /// other location is where to move into. A stock item loads its locations.
+        /// Once an item is shown, a location that holds it chooses where to move from, until one
+        /// is chosen; any other location is where to move into. A stock item loads its locations.
         /// </summary>
         private void ProcessItem(object item)
         {
             var location = item as LocationDto;
             var stocks = item as StockDto[];
-            if (location != null && _stock != null)
+            if (location != null)
             {
+                if (_stock == null)
+                    return;
                 var listed = FindLocation(location.LocationId);
                 if (_from == null && listed != null)
                     SetFrom(listed);
