@@ -155,7 +155,7 @@ namespace WarehouseServer
         {
             var pick = _data.Picks.FirstOrDefault(p => p.Kind == PickKind.Pick && p.Status == Picking
                 && p.Items.Any(i => i.StockId == stockId && i.Processed < i.Needed)
-                && FindSite(p.WarehouseId).Locations.Any(l => l.Id == locationId) && Quantity(stockId, locationId) > 0);
+                && InSite(p.WarehouseId, locationId) && Quantity(stockId, locationId) > 0);
             return pick == null ? null
                 : string.Format("Pick {0} is in progress for this stock in this location. Try again when it is done.", pick.Id);
         }
