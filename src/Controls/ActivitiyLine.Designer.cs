@@ -54,6 +54,7 @@ namespace Gunslinger.Controls
             // 
             // pnlBack
             // 
+            this.pnlBack.BackColor = System.Drawing.Color.White;
             this.pnlBack.Controls.Add(this.pbInstr);
             this.pnlBack.Controls.Add(this.pbInfo);
             this.pnlBack.Controls.Add(this.lblCreated);

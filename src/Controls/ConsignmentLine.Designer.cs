@@ -29,6 +29,7 @@ namespace Gunslinger.Controls
             // 
             // pnlContent
             // 
+            this.pnlContent.BackColor = System.Drawing.Color.White;
             this.pnlContent.Controls.Add(this.pbDetail);
             this.pnlContent.Controls.Add(this.cmDate);
             this.pnlContent.Controls.Add(this.lblDate);

@@ -58,6 +58,7 @@ namespace Gunslinger.Controls
             // 
             // pnlBack
             // 
+            this.pnlBack.BackColor = System.Drawing.Color.White;
             this.pnlBack.Controls.Add(this.lblFirstLoc);
             this.pnlBack.Controls.Add(this.lblCount);
             this.pnlBack.Controls.Add(this.lblDescription);

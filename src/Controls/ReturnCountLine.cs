@@ -110,7 +110,6 @@ namespace Gunslinger.Controls
             // 
             // txtAmount
             // 
-            txtAmount.Enabled = false;
             txtAmount.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Regular);
             txtAmount.Location = new System.Drawing.Point(185, 4);
             txtAmount.Name = "txtAmount";

@@ -348,6 +348,9 @@ namespace Gunslinger.Controls
             _action = true;
             _stock.Processed += quantity;
             _from.Quantity -= quantity;
+            foreach (RackLine line in pnlLocations.Controls)
+                if (line.RackLocation == _from)
+                    line.ResetQuantity(_from.Quantity);
             if (_stock.Processed >= _stock.Needed)
             {
                 Deactivate();

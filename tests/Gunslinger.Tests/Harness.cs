@@ -115,8 +115,7 @@ namespace Gunslinger.Tests
 
         public static void Tap(Control control)
         {
-            if (!control.Enabled || !control.Visible)
-                throw new InvalidOperationException(control.Name + " is disabled or hidden");
+            Usable(control);
             typeof(Control).GetMethod("OnClick", Flags).Invoke(control, new object[] { EventArgs.Empty });
         }
 
@@ -141,7 +140,14 @@ namespace Gunslinger.Tests
 
         public static void Type(object owner, string name, string text)
         {
-            Get<Control>(owner, name).Text = text;
+            Usable(Get<Control>(owner, name)).Text = text;
+        }
+
+        private static Control Usable(Control control)
+        {
+            if (!control.Enabled || !control.Visible)
+                throw new InvalidOperationException(control.Name + " is disabled or hidden");
+            return control;
         }
 
         public static void Choose(ComboBox box, int index)

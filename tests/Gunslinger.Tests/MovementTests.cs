@@ -70,7 +70,10 @@ namespace Gunslinger.Tests
                 Move("4");
                 Scan("TAPE-50");
                 Scan("B-01-01");
-                Move("12");
+                Move("5");
+                var goodsIn = Screen.All<RackLine>(Screen.Get<Panel>(Gun.StockMovement, "pnlLocations"))[0];
+                Assert.Equal("7", Screen.Get<Label>(goodsIn, "lblQuantity").Text);
+                Move("7");
                 Assert.False(Gun.StockMovement.Visible);
                 var finish = Screen.Get<Button>(Gun.TaskList, "btnAction");
                 Assert.Equal(System.Drawing.Color.Green, finish.BackColor);

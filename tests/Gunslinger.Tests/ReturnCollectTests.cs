@@ -21,11 +21,15 @@ namespace Gunslinger.Tests
                 var lines = Screen.All<ReturnCountLine>(Screen.Get<Panel>(Gun.ReturnCount, "pnlList"));
                 Assert.Equal(new[] { "GLOVE-L", "CABLE-5", "NUT-M8" }, lines.Select(l => Screen.Get<Label>(l, "lblStockCode").Text));
                 Screen.Type(lines[1], "txtAmount", "1");
+                Screen.Type(lines[2], "txtAmount", "4");
+                Assert.Equal("Error: Too many! Only 1 available to return.", Boxes.Last);
+                Assert.Equal("", Screen.Get<TextBox>(lines[2], "txtAmount").Text);
+                Screen.Type(lines[0], "txtAmount", "0");
                 Screen.Tap(Gun.ReturnCount, "btnSubmit");
                 Assert.Equal("Success: Return Count Successfully Processed!", Boxes.Last);
                 Assert.Equal(new[] { 9002 }, Rows());
             });
-            Assert.Equal(new[] { 2, 1, 1 }, Data.Picks.Single(p => p.Id == 9001).Items.Select(i => i.Counted));
+            Assert.Equal(new[] { 0, 1, 1 }, Data.Picks.Single(p => p.Id == 9001).Items.Select(i => i.Counted));
         }
 
         [Fact]
@@ -66,7 +70,9 @@ namespace Gunslinger.Tests
                 Task("Engineer Collect");
                 Assert.Equal(new[] { 8001, 8002 }, Rows());
                 OpenRow(8001);
-                Assert.Equal(2, Screen.All<CollectLine>(Screen.Get<Panel>(Gun.EngineerCollect, "pnlList")).Count);
+                var counts = Screen.All<CollectLine>(Screen.Get<Panel>(Gun.EngineerCollect, "pnlList")).Select(l => Screen.Get<Label>(l, "lblCount"));
+                Assert.Equal(new[] { "4", "8" }, counts.Select(c => c.Text));
+                Assert.Equal(System.Drawing.Color.Red, counts.Last().ForeColor);
                 var accept = Screen.Get<Button>(Gun.EngineerCollect, "btnAccept");
                 Assert.False(accept.Enabled);
                 Screen.Stroke(Screen.Get<PictureBox>(Screen.Get<SignPad>(Gun.EngineerCollect, "signPad"), "pbSign"));
