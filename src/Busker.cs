@@ -83,12 +83,13 @@ public class Busker
                 _callback.Invoke("Downloading update", 0);
 
             var index = 0;
+            FileStream file = null;
 
             try
             {
                 // FileMode.Create overwrites any existing file at path, so a failed download
                 // leaves a partial file.
-                var file = File.Open(path, FileMode.Create);
+                file = File.Open(path, FileMode.Create);
 
                 var data = new byte[1024];
 
@@ -114,7 +115,10 @@ public class Busker
             }
             catch
             {
-                // On a read or write error, the file and response are left unclosed.
+                // On a read or write error, the file and response are closed before giving up.
+                if (file != null)
+                    file.Close();
+                response.Close();
                 return false;
             }
 
@@ -146,9 +150,8 @@ public class Busker
                                Second = (ushort) now.Second,
                                Millisecond = (ushort) now.Millisecond
                            };
-            // The native result is ignored. true means only that no managed exception was thrown.
-            WinCESetSystemTime(ref time);
-            return true;
+            // The native result is returned, so false means the clock was not set.
+            return WinCESetSystemTime(ref time);
         }
         catch
         {

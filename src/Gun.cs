@@ -142,14 +142,15 @@ namespace Gunslinger
         public static void BringIntoView(Control subject, Panel container)
         {
             // Scrolls only when the subject lies outside the visible band, aligning it to the top
-            // or the bottom edge.
-            if (subject.Top < container.AutoScrollPosition.Y)
+            // or the bottom edge. Top is already offset by the scroll, and AutoScrollPosition reads
+            // negative but is set positive.
+            if (subject.Top < 0)
             {
-                container.AutoScrollPosition = new System.Drawing.Point(0, subject.Top);
+                container.AutoScrollPosition = new System.Drawing.Point(0, subject.Top - container.AutoScrollPosition.Y);
             }
-            else if (subject.Top + subject.Height > container.AutoScrollPosition.Y + container.Height)
+            else if (subject.Top + subject.Height > container.Height)
             {
-                container.AutoScrollPosition = new System.Drawing.Point(0, subject.Top + subject.Height - container.Height);
+                container.AutoScrollPosition = new System.Drawing.Point(0, subject.Top + subject.Height - container.Height - container.AutoScrollPosition.Y);
             }
         }
 
@@ -310,9 +311,10 @@ namespace Gunslinger
                         case "WHL":
                             return ProcessInput(int.Parse(split[1]).ToString(), 2);
                         default:
-                            // The unknown prefix is dropped. Only split[1] is passed on, so mode
-                            // 1's client+code lookup never sees a "+" here.
-                            return ProcessInput(split[1], 1);
+                            // A numeric prefix is a client id and is kept for mode 1's
+                            // client+code lookup; any other unknown prefix is dropped.
+                            int client;
+                            return ProcessInput(int.TryParse(param, out client) ? s : split[1], 1);
                     }
                 }
 

@@ -541,7 +541,7 @@ namespace Gunslinger
             var version = Server.GetVersionInfo("Gunslinger");
 
             if (version == null)
-                return 1;
+                return 0;
 
             if (version.Version == 0)
                 return 0;

@@ -153,6 +153,16 @@ namespace Gunslinger
             MessageBox.Show("Unable to connect to the wireless network. Contact IT if the problem persists.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
         }
 
+        /// <summary>
+        /// True when a call failed before it reached the server. Only then is a call that moves or
+        /// adds stock tried again: after a lost reply the server may have done it already.
+        /// </summary>
+        private static bool NotSent(Exception e)
+        {
+            var web = e as WebException;
+            return web != null && (web.Status == WebExceptionStatus.ConnectFailure || web.Status == WebExceptionStatus.NameResolutionFailure);
+        }
+
         #endregion
         
 
@@ -754,8 +764,9 @@ namespace Gunslinger
                 {
                     return WarehouseService.StockMovement(userId, fromLocationId, intoLocationId, stockId, pdaLocQty, pdaReqQty);
                 }
-                catch
+                catch (Exception e)
                 {
+                    if (!NotSent(e)) break;
                     Gun.Attempt(i);
                     continue;
                 }
@@ -776,8 +787,9 @@ namespace Gunslinger
                 {
                     return WarehouseService.ProcessPuttingAway(userId, fromLocationId, intoLocationId, stockId, quantity, stockDeliveryId);
                 }
-                catch
+                catch (Exception e)
                 {
+                    if (!NotSent(e)) break;
                     Gun.Attempt(i);
                     continue;
                 }
@@ -856,8 +868,9 @@ namespace Gunslinger
                 {
                     return WarehouseService.AddToLocationBalanceWithComment(userId, warehouseId, locationId, stockId, count, comment);
                 }
-                catch
+                catch (Exception e)
                 {
+                    if (!NotSent(e)) break;
                     Gun.Attempt(i);
                     continue;
                 }
@@ -896,8 +909,9 @@ namespace Gunslinger
                 {
                     return WarehouseService.ProcessReturns(userId, fromLocationId, intoLocationId, stockId, quantity, pickId);
                 }
-                catch
+                catch (Exception e)
                 {
+                    if (!NotSent(e)) break;
                     Gun.Attempt(i);
                     continue;
                 }

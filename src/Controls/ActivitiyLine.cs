@@ -13,6 +13,7 @@ namespace Gunslinger.Controls
         private JobLineDelegate _callback;
         private PickDto _activity;
         private ActivityType _type;
+        private Control _parent;
 
         public ActivitiyLine()
         {
@@ -128,9 +129,12 @@ namespace Gunslinger.Controls
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
+            // The old parent's handler is removed, so only the current parent sizes the line.
+            if (_parent != null)
+                _parent.Resize -= AdjustWidth;
+            _parent = Parent;
             if (Parent != null)
             {
-                // This handler is never removed when the parent changes.
                 Parent.Resize += AdjustWidth;
                 AdjustWidth(null, e);
 
@@ -222,7 +226,7 @@ namespace Gunslinger.Controls
                     {
                         pbIcon.Left = 0;
                     }
-                    pbIcon.Top = -ordinal * 7;
+                    pbIcon.Top = -ordinal * 8;
                     break;
                 default:
                     // The column follows StatusId - 1 and the row follows the numeric TypeId, so a

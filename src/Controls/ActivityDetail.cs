@@ -115,7 +115,7 @@ namespace Gunslinger.Controls
                 s = s.Replace(",", "\r\n");
                 lblDestination.Text = s;
                 
-                pnlThings.Controls.Clear();
+                while (pnlThings.Controls.Count > 0) pnlThings.Controls[0].Dispose();
                 int lineTop = 0;
                 // Lines are ordered by RequiredFromWarehouse, highest first, and stacked by hand,
                 // each placed directly under the one before.
@@ -210,15 +210,13 @@ namespace Gunslinger.Controls
                 }
 
                 // need to split the narrative onto multiple lines - the comma is the most appropriate punctuation for splitting on
-                string s = consignment.Picks[0].Narrative ?? "Address not available - please contact IT!";
+                string s = consignment.Picks.Select(p => p.Narrative).FirstOrDefault() ?? "Address not available - please contact IT!";
                 while (s.Contains(", ")) s = s.Replace(", ", ",");
-                // The address is taken from the first pick only. With no picks the index throws
-                // and the catch below logs it. Fields set above stay, but the destination and
-                // lines are not refreshed.
+                // The address is taken from the first pick only; with no picks it is not available.
                 s = s.Replace(",", "\r\n");
                 lblDestination.Text = s;
                 
-                pnlThings.Controls.Clear();
+                while (pnlThings.Controls.Count > 0) pnlThings.Controls[0].Dispose();
 
                 int lineTop = 0;
                 foreach (var pick in consignment.Picks)

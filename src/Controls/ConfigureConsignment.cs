@@ -363,10 +363,11 @@ namespace Gunslinger.Controls
             configOptions.SetConsignment(consignment);
             configOptions.StartScanning();
 
-            // If Reset fails, scanning has already started but the back-menu callback is not
-            // pushed and the control stays hidden.
+            // If Reset fails, scanning is stopped again, the back-menu callback is not pushed and
+            // the control stays hidden.
             if (configOptions.Reset() == false)
             {
+                configOptions.StopScanning();
                 return;
             }
 

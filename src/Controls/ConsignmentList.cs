@@ -75,6 +75,8 @@ namespace Gunslinger.Controls
       // before activation.
 
       Consignments = null;
+      // A courier chosen in an earlier dispatch is forgotten, so no other mode dispatches.
+      SelectedCourierId = 0;
 
       switch (CurrentMode)
       {
@@ -341,7 +343,7 @@ namespace Gunslinger.Controls
 
     private void UpdateDisplayList()
     {
-      pnlList.Controls.Clear();
+      while (pnlList.Controls.Count > 0) pnlList.Controls[0].Dispose();
 
       if (Consignments.Length == 0)
       {

@@ -255,10 +255,10 @@ namespace Gunslinger.Controls
         {
             try
             {
-                // Numbers must be positive and have no leading zero. With decimals, "12.5" and "3"
-                // pass, but "0.5", ".5" and "012" fail. Whole numbers accept "1" and reject "0"
-                // and "1.0".
-                var regex = new System.Text.RegularExpressions.Regex(allowDecimal ? @"^[1-9]\d*(\.\d+)?$" : @"^[1-9]\d*$");
+                // Numbers must be positive and have no leading zero. With decimals, "12.5", "3" and
+                // "0.5" pass, but "0", "0.0", ".5" and "012" fail. Whole numbers accept "1" and
+                // reject "0" and "1.0".
+                var regex = new System.Text.RegularExpressions.Regex(allowDecimal ? @"^([1-9]\d*(\.\d+)?|0\.\d*[1-9]\d*)$" : @"^[1-9]\d*$");
                 var match = regex.Match(box.Text);
 
                 box.ForeColor = (match.Success) ? Color.Black : Color.Red;

@@ -72,7 +72,7 @@ namespace Gunslinger.Controls
 
             // create new ui for each picklist
             var picks = Server.GetPicksByConsignment( ConsignmentId, true, true );
-            pnlList.Controls.Clear();
+            while (pnlList.Controls.Count > 0) pnlList.Controls[0].Dispose();
             pnlList.Height = 32;
             // Scroll back to the origin first so the Top values set below are not offset by an
             // earlier scroll position.
@@ -114,7 +114,7 @@ namespace Gunslinger.Controls
 
             // clear current UI
             var items = Server.GetCollectStock(activity.ActivityId);
-            pnlList.Controls.Clear();
+            while (pnlList.Controls.Count > 0) pnlList.Controls[0].Dispose();
             pnlList.Height = 32;
             pnlCollect.AutoScrollPosition = new System.Drawing.Point(0, 0);
 

@@ -100,7 +100,10 @@ namespace Gunslinger.Controls
             ResizeScrollBar();
           
             // Uploads logged errors whenever the activity list or consignments screen closes.
+            // Removed first, so repeated visits keep one subscription each.
+            Gun.ActivityList.Deactivated -= ActivityList_Deactivated;
             Gun.ActivityList.Deactivated += ActivityList_Deactivated;
+            Gun.Consignments.Deactivated -= ActivityList_Deactivated;
             Gun.Consignments.Deactivated += ActivityList_Deactivated;
         }
 

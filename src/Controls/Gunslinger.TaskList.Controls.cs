@@ -69,6 +69,8 @@ namespace Gunslinger.Controls
 
 		private PickDto[] PickDtos;
 
+		private PickDto[] AllDtos;
+
 		private int Mode;
 
 		private int Page;
@@ -189,26 +191,25 @@ namespace Gunslinger.Controls
 			if (txtFilter.Text != string.Empty)
 			{
 				string filter = txtFilter.Text.ToLower();
-				for (int i = 0; i < PickDtos.Length; i++)
+				for (int i = 0; i < AllDtos.Length; i++)
 				{
-					if (PickDtos[i].Narrative.ToLower().IndexOf(filter) >= 0
-						|| PickDtos[i].ActivityId.ToString().ToLower().IndexOf(filter) >= 0)
+					if (AllDtos[i].Narrative.ToLower().IndexOf(filter) >= 0
+						|| AllDtos[i].ActivityId.ToString().ToLower().IndexOf(filter) >= 0)
 					{
-						matches.Add(PickDtos[i]);
+						matches.Add(AllDtos[i]);
 					}
 				}
-				// The filtered array is only used for this one draw. The full list is then put
-				// back, so the next search starts from every job again.
-				PickDto[] all = PickDtos;
+				// The filtered array stays the one shown, so paging keeps to the matches. The full
+				// list is kept apart, so the next search starts from every job again.
 				PickDtos = matches.ToArray();
 				Page = 0;
 				// This is ceiling division by three rows per page. For example, 7 jobs give
 				// (7+2)/3 = 3 pages and 0 jobs give 0.
 				Last = (PickDtos.Length + 3 - 1) / 3;
 				Populate();
-				PickDtos = all;
 				return;
 			}
+			PickDtos = AllDtos;
 			Page = 0;
 			Last = (PickDtos.Length + 3 - 1) / 3;
 			Populate();
@@ -421,6 +422,7 @@ namespace Gunslinger.Controls
 				PickDtos = new PickDto[0];
 				MessageBox.Show("Problem connecting to the server. Look for a better signal and try again.", "Connectivity", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 			}
+			AllDtos = PickDtos;
 			Page = 0;
 			Last = (PickDtos.Length + 3 - 1) / 3;
 			Populate();

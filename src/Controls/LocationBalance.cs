@@ -530,6 +530,7 @@ namespace Gunslinger.Controls
             this.lblCode.Name = "lblCode";
             this.lblCode.Size = new System.Drawing.Size(152, 20);
             this.lblCode.Text = "Code";
+            this.lblCode.TextChanged += new System.EventHandler(this.txtCount_TextChanged);
             // 
             // pbStock
             // 
@@ -547,6 +548,7 @@ namespace Gunslinger.Controls
             this.lblLocation.Name = "lblLocation";
             this.lblLocation.Size = new System.Drawing.Size(152, 20);
             this.lblLocation.Text = "123456789";
+            this.lblLocation.TextChanged += new System.EventHandler(this.txtCount_TextChanged);
             // 
             // pbLocation
             // 

@@ -82,17 +82,17 @@ namespace Gunslinger.Controls
 				{
 					if (_activity.TypeId == PickListType.ReturnFromVan || _activity.IsCancel)
 					{
+						var result = MessageBox.Show("Some items have not been Returned! " + 
+											"This action will stay open.", "Finish...",
+											MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+											MessageBoxDefaultButton.Button1);
+						if (result == DialogResult.No) return;
 						var outstanding = Server.SetReturnPickStatus(_activity.ActivityId, Gun.UserId, 1, 0);
 						// A server result of zero or less stops the pause silently, and the screen
 						// stays open.
 						if (outstanding <= 0) return;
 						Gun.History.AddEvent(HistoryType.ReturnPause, "Return Paused", 
 									string.Format("for activity {0}", _activity.ActivityId));
-						var result = MessageBox.Show("Some items have not been Returned! " + 
-											"This action will stay open.", "Finish...",
-											MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-											MessageBoxDefaultButton.Button1);
-						if (result == DialogResult.No) return;
 						Deactivate();
 						_callback.Invoke(false, true);
 						return;
@@ -158,12 +158,9 @@ namespace Gunslinger.Controls
 						return;
 					}
 
-					// End still runs after a failed completion, so the screen closes even though
-					// the server rejected the status.
+					// A failed completion keeps the screen open, so the quantities can be checked.
 					MessageBox.Show("A problem was encountered. Please check the quantities put away", "Error",
 									MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-					End();
-
 					return;
 				}
 
@@ -214,12 +211,13 @@ namespace Gunslinger.Controls
 			if (btnAction.Enabled && btnAction.Text != "Finish") return;
 			Gun.GunStatus.Barcode = code;
 			// A scan with no '+' is treated as a bare stock code. With a '+', the code must have
-			// at least three parts, and only the third part is matched against the lines.
+			// at least three parts, and only the third part is matched against the lines; fewer
+			// parts match none.
 			string[] split = (code.IndexOf("+") < 0) ? new[] { "", "", code } : code.Split('+');
-			// Only the five rows of the current page are searched, so a valid code for a line on
+			// Only the shown rows of the current page are searched, so a valid code for a line on
 			// another page is reported as not valid.
 			foreach (PickLine line in pnlList.Controls)
-				if (line.StockCode == split[2])
+				if (split.Length > 2 && line.Visible && line.StockCode == split[2])
 				{
 					line.LoadStockCode();
 					return;

@@ -17,6 +17,7 @@ namespace Gunslinger.Controls
         		
         public int StockId { get; set; }
         public LocationDto RackLocation { get; set; }
+        private Control _parent;
         
         public RackLine(){ 			
 			InitializeComponent(); }
@@ -85,6 +86,9 @@ namespace Gunslinger.Controls
         
         protected override void OnParentChanged(EventArgs e)
         {   base.OnParentChanged(e);
+          // The old parent's handler goes with it, so only the current parent sizes the row.
+          if(_parent!=null) _parent.Resize-= new EventHandler(AdjustWidth);
+          _parent= Parent;
 
           if(Parent!=null)
           {   Parent.Resize+= new EventHandler(AdjustWidth);

@@ -182,6 +182,12 @@ namespace Gunslinger.Controls
                     EnableInput();
                 }
             }
+            else
+            {
+                // An empty location or a finished item selects nothing, so input stays off.
+                _locationScan = false;
+                DisableInput();
+            }
         }
 
 
@@ -248,8 +254,8 @@ namespace Gunslinger.Controls
         }
 
         /// <summary>
-        /// Checks run in order: empty text, parse, server availability, remaining need, then the
-        /// server records the pick. A value that is not numeric or overflows int fails int.Parse
+        /// Checks run in order: empty text, parse, above zero, server availability, remaining need,
+        /// then the server records the pick. A value that is not numeric or overflows int fails int.Parse
         /// and is rejected.
         /// </summary>
         private void ProcessQuantity()
@@ -270,6 +276,14 @@ namespace Gunslinger.Controls
             catch
             {
                 MessageBox.Show("Enter a number!");
+                txtQuantity.Focus();
+                return;
+            }
+
+            // Nothing or less is no pick.
+            if (quantity <= 0)
+            {
+                MessageBox.Show("Enter a number above 0!");
                 txtQuantity.Focus();
                 return;
             }

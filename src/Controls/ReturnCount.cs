@@ -50,6 +50,7 @@ namespace Gunslinger.Controls {
                 MessageBox.Show("This pick has already been started or completed", "Too Late", MessageBoxButtons.OK,
                                 MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 Deactivate();
+                return;
             }
 
             StockItems = Server.GetReturnCountStock(activity.ActivityId);
@@ -60,9 +61,8 @@ namespace Gunslinger.Controls {
 
             Page = 0;
 
-            // This adds a whole page before dividing, so an exact multiple gets one extra empty
-            // page. For example, 10 items give 15 / 5 = 3 pages, and 0 items give 1 page.
-            Last = (StockItems.Length + Lines) / Lines;
+            // Ceiling division by Lines. For example, 10 items give 14 / 5 = 2 pages, and 11 give 3.
+            Last = (StockItems.Length + Lines - 1) / Lines;
 
             PopulateLines();
 
@@ -173,7 +173,7 @@ namespace Gunslinger.Controls {
         }
 
         private void ClearControls() {
-            pnlList.Controls.Clear();
+            while (pnlList.Controls.Count > 0) pnlList.Controls[0].Dispose();
         }
 
         private void pbLeft_Click(object sender, EventArgs e) {
@@ -206,13 +206,13 @@ namespace Gunslinger.Controls {
         }
 
         /// <summary>
-        /// Sets RequestedQuantity on every item with a matching StockId, so duplicate ids all get
-        /// the same amount.
+        /// Sets Processed, the count that is submitted, on every item with a matching StockId, so
+        /// duplicate ids all get the same amount.
         /// </summary>
         public void UpdateItem(int stockId, int amount) {
             foreach (var s in StockItems) {
                 if (s.StockId == stockId) {
-                    s.RequestedQuantity = amount;
+                    s.Processed = amount;
                 }
             }
         }

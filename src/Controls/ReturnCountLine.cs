@@ -24,7 +24,7 @@ namespace Gunslinger.Controls
         public void LoadLine(StockDto stockItem)
         {
             _stockItem = stockItem;
-            txtAmount.Text = Convert.ToString(_stockItem.RequestedQuantity);
+            txtAmount.Text = Convert.ToString(_stockItem.Processed);
             lblStockCode.Text = _stockItem.StockCode;
             lblStkDesc.Text = _stockItem.Description;
         }
@@ -39,12 +39,12 @@ namespace Gunslinger.Controls
             {
                 try
                 {
-                    // Negative numbers parse and pass the cap check; only values above Needed are
-                    // rejected.
-                    int newVal = int.Parse(txtAmount.Text);
+                    // Only digits parse, so a sign is refused as not numeric; values above Needed
+                    // are rejected below.
+                    int newVal = int.Parse(txtAmount.Text, System.Globalization.NumberStyles.None);
 
-                    // Needed is the cap, not RequestedQuantity; a line loaded with a
-                    // RequestedQuantity above Needed shows the warning as soon as it loads.
+                    // Needed is the cap; a line loaded with a count above Needed shows the warning
+                    // as soon as it loads.
                     if (newVal > _stockItem.Needed)
                     {
                         MessageBox.Show("Too many! Only " + _stockItem.Needed + " available to return.", "Error",

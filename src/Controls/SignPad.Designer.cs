@@ -12,6 +12,12 @@ namespace Gunslinger.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _graphics.Dispose();
+                _bmp.Dispose();
+                _pen.Dispose();
+            }
             base.Dispose(disposing);
         }
 

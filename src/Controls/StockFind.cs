@@ -80,7 +80,7 @@ namespace Gunslinger.Controls {
 
             var tCount = 0;
 
-            var listings = Server.GetStockLocation(stockId, 0);
+            var listings = Server.GetStockLocation(stockId, 0) ?? new Vector.LocationDto[0];
 
             pnlStockFound.Controls.Clear();
             foreach (var rInfo in listings) {
@@ -93,6 +93,8 @@ namespace Gunslinger.Controls {
                 ri.LoadLocation(rInfo, 0);
                 tCount++;
             }
+            // The panel holds every listing, so the scroll range covers them all.
+            pnlStockFound.Height = height;
 
             // Scrolling is enabled only above four listings, which assumes four lines fill the
             // visible panel.

@@ -64,13 +64,14 @@ namespace Gunslinger.Utilities
         {
             try
             {
-                // Files are deleted only after the upload call returns, so a failed upload keeps
-                // them for the next try.
+                // Files are deleted only after the upload succeeds, so a failed upload keeps them
+                // for the next try. A file that will not deserialize can never be sent, so it is
+                // left out of the upload and removed with the rest.
                 if (!Directory.Exists(FolderPath)) return;
                 var files = Directory.GetFiles(FolderPath);
-                var exceptions = files.Select(f => Serialisation.DeserializeFromFile<Vector.PdaException>(f)).ToArray();
+                var exceptions = files.Select(f => Read(f)).Where(e => e != null).ToArray();
                 if (files == null || !files.Any()) return;
-                Server.UploadExceptions(exceptions);
+                if (!Server.UploadExceptions(exceptions)) return;
                 foreach (var file in files)
                 {
                     File.Delete(file);
@@ -81,9 +82,20 @@ namespace Gunslinger.Utilities
             }
             catch (Exception ex)
             {
-                // Other failures, such as a file that will not deserialize, are logged as a new
-                // file and block deletion of the rest.
+                // Other failures are logged as a new file and block deletion of the rest.
                 Logging.SaveException(ex);
+            }
+        }
+
+        private static Vector.PdaException Read(string file)
+        {
+            try
+            {
+                return Serialisation.DeserializeFromFile<Vector.PdaException>(file);
+            }
+            catch
+            {
+                return null;
             }
         }
 

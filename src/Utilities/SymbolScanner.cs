@@ -30,7 +30,8 @@ namespace Gunslinger.Utilities
 
         public void Dispose()
         {
-            // nothing to do here
+            _barcode.OnRead -= _barcode_OnRead;
+            _barcode.Dispose();
         }
 
         public void Enable()

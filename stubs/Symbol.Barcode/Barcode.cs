@@ -26,6 +26,12 @@ namespace Symbol.Barcode
 
         public bool EnableScanner { get; set; }
 
+        /// <summary>Releases the reader: it gets no more reads.</summary>
+        public void Dispose()
+        {
+            lock (Readers) Readers.Remove(this);
+        }
+
         /// <summary>A read of the trigger: every enabled reader gets the text.</summary>
         public static void Read(string text)
         {

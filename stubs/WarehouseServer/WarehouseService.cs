@@ -266,11 +266,7 @@ namespace WarehouseServer
 
         public StockDto[] GetReturnCountStock(int pickId, int userId)
         {
-            var items = ItemsWhereTheyLie(pickId);
-            if (items != null)
-                foreach (var item in items)
-                    item.RequestedQuantity = item.Needed;
-            return items;
+            return ItemsWhereTheyLie(pickId);
         }
 
         /// <summary>
@@ -396,7 +392,7 @@ namespace WarehouseServer
             {
                 var item = ItemOf(pick, counted.StockId);
                 if (item != null)
-                    item.Counted = counted.RequestedQuantity;
+                    item.Counted = counted.Processed;
             }
             pick.Status = Picked;
             return true;
