@@ -96,9 +96,8 @@ namespace Gunslinger.Controls {
             // The panel holds every listing, so the scroll range covers them all.
             pnlStockFound.Height = height;
 
-            // Scrolling is enabled only above four listings, which assumes four lines fill the
-            // visible panel.
-            if (listings.Length > 4) {
+            // Scrolling is enabled only when the listings are taller than the visible panel.
+            if (height > Height - pnlInfo.Bottom) {
                 pResizeScrollBar();
                 vScrollBar.Enabled = true;
             } else {

@@ -79,6 +79,8 @@ namespace Gunslinger.Tests
                 Assert.Equal("4.0", Screen.Get<TextBox>(options, "txtWeight").Text);
                 Screen.Type(options, "txtWeight", "0");
                 Assert.False(Screen.Get<Button>(options, "btnFinish").Enabled);
+                Screen.Type(options, "txtWeight", "0.5");
+                Assert.True(Screen.Get<Button>(options, "btnFinish").Enabled);
                 Screen.Type(options, "txtWeight", "5");
                 Screen.Tap(options, "btnFinish");
                 Assert.Equal(1, Screen.Get<ComboBox>(Gun.Configuration, "cboCourier").SelectedValue);
@@ -109,8 +111,12 @@ namespace Gunslinger.Tests
                 Assert.Equal("Error: Consignment reference CN-306 could not be found!", Boxes.Last);
                 Scan("CN-304");
                 Assert.Equal(new[] { "CN-305" }, Consignments());
+                Screen.Back();
+                Task("Collect Consignment");
+                Scan("CN-305");
                 Gun.ScannerIsAvailable = false;
             });
+            Assert.Equal(3, Data.Consignments.Single(c => c.Id == 305).Status);
             Assert.Equal(4, Data.Consignments.Single(c => c.Id == 304).Status);
             Assert.Equal(3, Data.Consignments.Single(c => c.Id == 306).Status);
         }
@@ -139,6 +145,7 @@ namespace Gunslinger.Tests
         public void ConsignmentDetailShowsStatusContactAndCompletePicks()
         {
             Data.Picks.Single(p => p.Id == 5101).Status = 3;
+            Data.Consignments.Add(new WarehouseServer.Consignment { Id = 310, Reference = "CN-310", WarehouseId = 1, ContactName = "E Grey" });
             Ui.Run(() =>
             {
                 OpenTaskMenu();
@@ -149,6 +156,11 @@ namespace Gunslinger.Tests
                 Assert.Equal("Pending", Screen.Get<Label>(detail, "lblStatus").Text);
                 Assert.Equal("Contact: R Patel", Screen.Get<Label>(detail, "lblContact").Text);
                 Assert.Equal("1/2", Screen.Get<Label>(detail, "lblPicks").Text);
+                Screen.Back();
+                Screen.Tap(Line("CN-310"), "pbDetail");
+                Assert.Equal("Consignment 310 Details", Screen.Get<Label>(detail, "lblHeading").Text);
+                Assert.Equal("Address not available - please contact IT!", Screen.Get<Label>(detail, "lblDestination").Text);
+                Assert.Empty(Screen.Get<Panel>(detail, "pnlThings").Controls);
             });
         }
     }

@@ -259,6 +259,51 @@ namespace Gunslinger.Tests
             Gun.BarcodeScanned(code);
         }
 
+        private HttpListener _link;
+
+        /// <summary>
+        /// Points the program at a link to the server that loses the reply to the first call of an
+        /// operation, as a flaky wireless link does: the server does the work, the handheld hears
+        /// nothing back. Every other call passes through.
+        /// </summary>
+        protected void LoseFirstReplyTo(string operation)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var url = string.Format("http://127.0.0.1:{0}/", ((IPEndPoint)probe.LocalEndpoint).Port);
+            probe.Stop();
+            _link = new HttpListener();
+            _link.Prefixes.Add(url);
+            _link.Start();
+            var lost = false;
+            new Thread(() =>
+            {
+                while (_link.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = _link.GetContext(); }
+                    catch (Exception) { return; }
+                    var body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                    using (var client = new WebClient())
+                    {
+                        client.Headers["Content-Type"] = context.Request.ContentType;
+                        client.Headers["SOAPAction"] = context.Request.Headers["SOAPAction"];
+                        var reply = client.UploadData(Host.Url, System.Text.Encoding.UTF8.GetBytes(body));
+                        if (!lost && body.Contains("<" + operation + " "))
+                        {
+                            lost = true;
+                            context.Response.Abort();
+                            continue;
+                        }
+                        context.Response.ContentType = client.ResponseHeaders["Content-Type"];
+                        context.Response.OutputStream.Write(reply, 0, reply.Length);
+                        context.Response.Close();
+                    }
+                }
+            }) { IsBackground = true }.Start();
+            Ui.Run(() => Server.WarehouseService.Url = url + "warehouse.asmx");
+        }
+
         public void Dispose()
         {
             Ui.Run(() =>
@@ -266,6 +311,8 @@ namespace Gunslinger.Tests
                 if (Holster != null && !Holster.IsDisposed)
                     Holster.Dispose();
             });
+            if (_link != null)
+                _link.Close();
             Host.Stop();
         }
     }

@@ -38,6 +38,23 @@ namespace Gunslinger.Tests
         }
 
         [Fact]
+        public void StockMovementWhoseReplyIsLostIsNotMovedTwice()
+        {
+            LoseFirstReplyTo("StockMovement");
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Stock Movement");
+                Scan("BOLT-M8");
+                Scan("A-01-01");
+                Scan("B-01-01");
+                Move("15");
+            });
+            Assert.Equal(25, Balance(1, 110));
+            Assert.Equal(25, Balance(1, 113));
+        }
+
+        [Fact]
         public void MovementRefusesAZeroOrNonNumericQuantity()
         {
             Ui.Run(() =>
@@ -77,6 +94,11 @@ namespace Gunslinger.Tests
                 Assert.False(Gun.StockMovement.Visible);
                 var finish = Screen.Get<Button>(Gun.TaskList, "btnAction");
                 Assert.Equal(System.Drawing.Color.Green, finish.BackColor);
+                Data.Picks.Single(p => p.Id == 6001).HolderId = 1002;
+                Screen.Tap(finish);
+                Assert.Equal("Error: A problem was encountered. Please check the quantities put away", Boxes.Last);
+                Assert.True(Gun.TaskList.Visible);
+                Data.Picks.Single(p => p.Id == 6001).HolderId = 1001;
                 Screen.Tap(finish);
                 Assert.Equal(new[] { 6002 }, Rows());
             });
@@ -97,7 +119,14 @@ namespace Gunslinger.Tests
                 OpenRow(7001);
                 Screen.Tap(Gun.TaskList, "btnAction");
                 Scan("GLOVE-L");
-                Move("5");
+                Move("2");
+                Screen.Back();
+                Boxes.Answers.Enqueue(DialogResult.No);
+                Screen.Tap(Gun.TaskList, "btnAction");
+                Assert.Equal(2, Data.Picks.Single(p => p.Id == 7001).Status);
+                Assert.True(Gun.TaskList.Visible);
+                Scan("GLOVE-L");
+                Move("3");
                 Screen.Tap(Gun.TaskList, "btnAction");
                 OpenRow(7002);
                 Screen.Tap(Gun.TaskList, "btnAction");

@@ -45,6 +45,8 @@ namespace Gunslinger.Tests
                 Screen.Tap(Gun.TaskList, "btnAction");
                 Scan("BOLT-M8");
                 Assert.True(Gun.RackList.Visible);
+                PickFrom("A-01-01", "BOLT-M8", "0");
+                Assert.Equal(": Enter a number above 0!", Boxes.Last);
                 PickFrom("A-01-01", "BOLT-M8", "12");
                 Assert.Equal(": Only 10 needed to complete!", Boxes.Last);
                 Screen.Type(Gun.RackList, "txtQuantity", "6");
@@ -80,7 +82,50 @@ namespace Gunslinger.Tests
                 Screen.Tap(Gun.TaskList, "btnAction");
                 Scan("BOLT-M8");
                 Assert.Equal("Warning: Not a valid stock code!", Boxes.Last);
+                Scan("SID+1");
+                Assert.Equal(new[] { "Warning: Not a valid stock code!", "Warning: Not a valid stock code!" }, Boxes.Shown);
                 Assert.False(Gun.RackList.Visible);
+            });
+        }
+
+        [Fact]
+        public void AnEmptiedLocationOpensNoQuantity()
+        {
+            Data.Balances.Single(b => b.StockId == 1 && b.LocationId == 110).Quantity = 6;
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Pick Lists");
+                OpenRow(5001);
+                Screen.Tap(Gun.TaskList, "btnAction");
+                Scan("BOLT-M8");
+                PickFrom("A-01-01", "BOLT-M8", "6");
+                Screen.Back();
+                Scan("BOLT-M8");
+                Scan("A-01-01");
+                Scan("BOLT-M8");
+                Assert.False(Screen.Get<TextBox>(Gun.RackList, "txtQuantity").Enabled);
+            });
+        }
+
+        [Fact]
+        public void SearchPagesThroughTheMatchesOnly()
+        {
+            foreach (var id in new[] { 5005, 5006, 5007 })
+                Data.Picks.Add(new WarehouseServer.Pick { Id = id, Kind = WarehouseServer.PickKind.Pick, WarehouseId = 1,
+                    Narrative = "Leeds order " + id, Items = { new WarehouseServer.PickItem { StockId = 3, Needed = 1 } } });
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Pick Lists");
+                Screen.Type(Gun.ActivityList, "txtFilter", "leeds");
+                Screen.Tap(Gun.ActivityList, "btnSearch");
+                Assert.Equal(new[] { 5001, 5005, 5006 }, Rows());
+                Screen.Tap(Gun.ActivityList, "pbRight");
+                Assert.Equal(new[] { 5007 }, Rows());
+                Screen.Type(Gun.ActivityList, "txtFilter", "");
+                Screen.Tap(Gun.ActivityList, "btnSearch");
+                Assert.Equal(new[] { 5001, 5002, 5003 }, Rows());
             });
         }
 

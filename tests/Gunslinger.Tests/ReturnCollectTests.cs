@@ -42,6 +42,7 @@ namespace Gunslinger.Tests
                 OpenRow(9002);
                 Assert.Equal("Too Late: This pick has already been started or completed", Boxes.Shown.First());
                 Assert.False(Gun.ReturnCount.Visible);
+                Assert.Empty(Screen.Get<Panel>(Gun.ReturnCount, "pnlList").Controls);
             });
             Assert.Equal(1002, Data.Picks.Single(p => p.Id == 9002).HolderId);
         }

@@ -188,6 +188,33 @@ namespace Gunslinger.Tests
         }
 
         [Fact]
+        public void AnUnreadableLogFileHoldsBackNoOther()
+        {
+            ClearLog();
+            new InvalidOperationException("scanner jammed").SaveException("test", "1001");
+            File.WriteAllText(Path.Combine(LogFolder, "1.xml"), "<PdaExcep");
+            Ui.Run(() => OpenTaskMenu());
+            Assert.Equal("scanner jammed", Service.Exceptions.Single().Message);
+            Assert.Empty(Directory.GetFiles(LogFolder));
+        }
+
+        [Fact]
+        public void LoggedExceptionsStayWhenTheServerCannotBeReached()
+        {
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Pick Lists");
+                ClearLog();
+                new InvalidOperationException("scanner jammed").SaveException("test", "1001");
+                Server.WarehouseService.Url = "http://127.0.0.1:1/warehouse.asmx";
+                Screen.Back();
+            });
+            Assert.Single(Directory.GetFiles(LogFolder));
+            ClearLog();
+        }
+
+        [Fact]
         public void HandheldScannerReadsReachTheActiveScreen()
         {
             Ui.Run(() =>
@@ -207,7 +234,8 @@ namespace Gunslinger.Tests
                 m3.Disable();
                 ScannerNet.Scanner.Read("after disable");
                 m3.Dispose();
-                symbol.Disable();
+                symbol.Dispose();
+                Symbol.Barcode.Barcode.Read("after dispose");
                 Assert.Equal(new[] { "SID+1", "WHL+110" }, read);
             });
         }

@@ -70,6 +70,22 @@ namespace Gunslinger.Tests
         }
 
         [Fact]
+        public void AddStockWhoseReplyIsLostIsNotAddedTwice()
+        {
+            LoseFirstReplyTo("AddToLocationBalanceWithComment");
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Add Stock to Location");
+                Scan("A-01-02");
+                Scan("NUT-M8");
+                Count("15", "Found on the shelf");
+                Assert.Equal("Error: Unable to connect to the wireless network. Contact IT if the problem persists.", Boxes.Shown[Boxes.Shown.Count - 2]);
+            });
+            Assert.Equal(75, Balance(2, 111));
+        }
+
+        [Fact]
         public void StockLocatorListsEachLocationWithItsQuantity()
         {
             Ui.Run(() =>
@@ -82,6 +98,40 @@ namespace Gunslinger.Tests
                     lines.Select(l => l.RackLocation.Ref + " " + Screen.Get<Label>(l, "lblQuantity").Text));
                 Scan("NOPE-1");
                 Assert.Equal("Error: Not a valid Stock Code", Boxes.Last);
+            });
+        }
+
+        [Fact]
+        public void StockLocatorScrollsThroughMoreListingsThanFit()
+        {
+            Data.Balances.Add(new WarehouseServer.Balance { StockId = 1, LocationId = 112, Quantity = 3 });
+            Data.Balances.Add(new WarehouseServer.Balance { StockId = 1, LocationId = 104, Quantity = 2 });
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Stock Locator");
+                Scan("BOLT-M8");
+                var panel = Screen.Get<Panel>(Gun.StockFind, "pnlStockFound");
+                var lines = Screen.All<RackLine>(panel);
+                Assert.Equal(6, lines.Count);
+                Assert.True(lines.Last().Bottom <= panel.Height);
+                Assert.True(Screen.Get<VScrollBar>(Gun.StockFind, "vScrollBar").Enabled);
+            });
+        }
+
+        [Fact]
+        public void StockLocatorKeepsAClientIdOfTwoDigits()
+        {
+            Data.Stock.Add(new WarehouseServer.Stock { Id = 9, ClientId = 12, Code = "CABLE-5", Description = "Patch cable, 5 m" });
+            Data.Balances.Add(new WarehouseServer.Balance { StockId = 9, LocationId = 113, Quantity = 4 });
+            Ui.Run(() =>
+            {
+                OpenTaskMenu();
+                Task("Stock Locator");
+                Scan("12+CABLE-5");
+                Assert.Equal("Patch cable, 5 m", Screen.Get<Label>(Gun.StockFind, "lblStkDesc").Text);
+                var lines = Screen.All<RackLine>(Screen.Get<Panel>(Gun.StockFind, "pnlStockFound"));
+                Assert.Equal(new[] { "B-01-01" }, lines.Select(l => l.RackLocation.Ref));
             });
         }
     }
