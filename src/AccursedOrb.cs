@@ -24,9 +24,8 @@ namespace Gunslinger
             base.OnEnter();
             characterBody.SetAimTimer(2f);
             AkSoundEngine.PostEvent(Sounds.Punch, characterBody.gameObject);
-            // duration is never assigned from this value and stays 0, so the state exits on the
-            // first authority FixedUpdate.
             baseDuration = 0.6f;
+            duration = baseDuration / attackSpeedStat;
             base.characterBody.SetSpreadBloom(0.2f, false);
             Spread = 0f;
             Ray aimRay = GetAimRay();

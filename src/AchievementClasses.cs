@@ -11,7 +11,8 @@ namespace Gunslinger
         public override string AchievementIdentifier { get; } = "GUNSLINGER_UNLOCKABLE_ACHIEVEMENT_ID";
         public override string UnlockableIdentifier { get; } = "GUNSLINGER_UNLOCKABLE_REWARD_ID";
         public override string AchievementNameToken { get; } = "GUNSLINGER_UNLOCKABLE_ACHIEVEMENT_NAME";
-        public override string PrerequisiteUnlockableIdentifier { get; } = "GUNSLINGER_UNLOCKABLE_REWARD_ID";
+        // The character's own unlock has no prerequisite; it cannot require its own reward.
+        public override string PrerequisiteUnlockableIdentifier { get; } = null;
         public override string UnlockableNameToken { get; } = "GUNSLINGER_UNLOCKABLE_NAME";
         public override string AchievementDescToken { get; } = "GUNSLINGER_UNLOCKABLE_ACHIEVEMENT_DESC";
         public override Sprite Sprite { get; } = Gunslinger.MainAssetBundle.LoadAsset<Sprite>("portrait");
@@ -223,7 +224,7 @@ namespace Gunslinger
         {
             orig(self, skill);
             // The original method is called before the filter, so other bodies behave as usual.
-            if (!self || self.baseNameToken != "GUNSLINGER_NAME") return;
+            if (!self || self.baseNameToken != "GUNSLINGER_NAME" || self != localUser.cachedBody) return;
             switch (skill.skillDef.skillNameToken)
             {
                 // any skill other than vendetta

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Networking;
 using RoR2;
 using RoR2.Projectile;
 using EntityStates;
@@ -27,9 +28,9 @@ namespace Gunslinger {
             // Contextual priority puts this override above the normal primary for as long as it
             // stays set.
             base.characterBody.skillLocator.primary.SetSkillOverride(1, Gunslinger.deadeyePrimaryDef, GenericSkill.SkillOverridePriority.Contextual);
-            if (base.isAuthority) {
-                // The buff is granted only on the authority. Its duration matches the state's
-                // timer.
+            if (NetworkServer.active) {
+                // Timed buffs are granted on the server, which runs this state for every body.
+                // Its duration matches the state's timer.
                 base.characterBody.AddTimedBuff(Gunslinger.deadeye, duration);
             }
         }

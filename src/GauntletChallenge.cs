@@ -31,8 +31,8 @@ namespace Gunslinger
         public override BodyIndex LookUpRequiredBodyIndex() => BodyCatalog.FindBodyIndex("GunslingerBody");
 
         /// <summary>
-        /// Grants once a player-team master holds all five items at once and has the gateway
-        /// equipment active.
+        /// Grants once the local user's master, on the required body, holds all five items at once
+        /// and has the gateway equipment active.
         /// </summary>
         void OnInventoryChanged(On.RoR2.CharacterMaster.orig_OnInventoryChanged orig, CharacterMaster self)
         {
@@ -43,9 +43,8 @@ namespace Gunslinger
 
                 if (self.teamIndex == TeamIndex.Player)
                 {
-                    // No body or name-token check is made here, so any player-team character
-                    // meeting the set triggers Grant.
-                    if (self.inventory)
+                    // Only the local user's own master counts, and only on the required body.
+                    if (self.inventory && self == localUser.cachedMaster)
                     {
                         ItemDef artifactKey = RoR2Content.Items.ArtifactKey;
                         ItemDef glass = RoR2Content.Items.TitanGoldDuringTP;
@@ -56,10 +55,8 @@ namespace Gunslinger
 
                         // Each item needs only one stack; the equipment must be the active one,
                         // and all six conditions must hold in the same check.
-                        if (self.inventory.GetItemCount(artifactKey) > 0 && self.inventory.GetItemCount(glass) > 0 && self.inventory.GetItemCount(convergence) > 0 && self.inventory.GetItemCount(unstablePower) > 0 && self.inventory.GetItemCount(chill) > 0 && self.inventory.currentEquipmentIndex == gateway.equipmentIndex)
+                        if (self.inventory.GetItemCount(artifactKey) > 0 && self.inventory.GetItemCount(glass) > 0 && self.inventory.GetItemCount(convergence) > 0 && self.inventory.GetItemCount(unstablePower) > 0 && self.inventory.GetItemCount(chill) > 0 && self.inventory.currentEquipmentIndex == gateway.equipmentIndex && meetsBodyRequirement)
                         {
-                            // Unlike the other challenges, this does not test meetsBodyRequirement
-                            // before granting.
                             Grant();
                         }
                     }

@@ -145,13 +145,10 @@ namespace Gunslinger
             }
             if ((bool)TeleporterInteraction.instance)
             {
-                // A charged teleporter stops the sound and clears the flag. If the barrel is still
-                // open, the next tick plays the video and sound again, and this repeats every tick
-                // while both stay true.
+                // A charged teleporter stops the sound; the flag stays, so it is not played again.
                 if (TeleporterInteraction.instance.isCharged)
                 {
                     AkSoundEngine.StopPlayingID(ID);
-                    playActivated = false;
                 }
             }
             if (opened)
@@ -211,7 +208,6 @@ namespace Gunslinger
                 if (TeleporterInteraction.instance.isCharged)
                 {
                     AkSoundEngine.StopPlayingID(ID);
-                    playActivated = false;
                 }
             }
             HurtBox target = this.SearchForTarget();

@@ -48,9 +48,10 @@ namespace Gunslinger
                         self.GetBody().AddTimedBuff(RoR2Content.Buffs.HiddenInvincibility, 6);
                         AkSoundEngine.PostEvent(Sounds.vastolorderoar, self.GetBody().gameObject);
                         EffectManager.SimpleMuzzleFlash(VFX.vastolordeEffect, self.GetBody().gameObject, "BaseObject", false);
-                        // Parented to the object named "Scene Camera"; if no such object is found,
-                        // Find returns null and this instance is not attached to it.
-                        GameObject vastolorderoarEffect = GameObject.Instantiate(VFX.reiatsuEffect, GameObject.Find("Scene Camera").transform);
+                        // Parented to the object named "Scene Camera"; where there is none, as on a
+                        // server with no local camera, no effect is made.
+                        GameObject sceneCamera = GameObject.Find("Scene Camera");
+                        GameObject vastolorderoarEffect = sceneCamera ? GameObject.Instantiate(VFX.reiatsuEffect, sceneCamera.transform) : null;
 
                         // ModelLocator is read without a null check, so the body must carry one.
                         Transform modelTransform = self.GetBody().GetComponent<ModelLocator>().modelTransform;

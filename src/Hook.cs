@@ -796,9 +796,9 @@ namespace Gunslinger
                             // in ShrineSetup.
                             purchase.cost = 35;
                             WickedShrine.GetComponentInChildren<Renderer>().material = coralMaterial;
-                            // A copy of the scene pillar is parented to the shrine at half scale,
-                            // so it moves with the shrine.
-                            UnityEngine.Object.Instantiate(harborPillar, new Vector3(0, 0, 0), Quaternion.identity, WickedShrine.transform).transform.localScale = Vector3.one * 0.5f;
+                            // A copy of the scene pillar is placed at the shrine and parented to it at
+                            // half scale, so it moves with the shrine.
+                            UnityEngine.Object.Instantiate(harborPillar, WickedShrine.transform.position, Quaternion.identity, WickedShrine.transform).transform.localScale = Vector3.one * 0.5f;
 
                             NetworkServer.Spawn(WickedShrine);
                         }
@@ -853,7 +853,7 @@ namespace Gunslinger
                         if (!Gunslinger.disableKing.Value)
                         {
                             GameObject wickedTotem = UnityEngine.Object.Instantiate(Prefabs.wickedTotem, pos, Quaternion.identity);
-                            wickedTotem.transform.localRotation.Set(0, 255, 0, 0);
+                            wickedTotem.transform.localRotation = Quaternion.Euler(0, 255, 0);
                             // The totem behaviour is added at runtime before Spawn, which is why
                             // it is not on the prefab.
                             wickedTotem.AddComponent<TotemBehaviour>();

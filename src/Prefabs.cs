@@ -277,10 +277,10 @@ namespace Gunslinger
 				Environment.NewLine,
 				"<style=cIsHealth>What a grand and intoxicating innocence.</style>"
 			}));
-			// The "king" asset is taken straight from the bundle and not instantiated, so the
-			// NetworkIdentity and EntityLocator added here change the loaded bundle asset itself
-			// before it is reparented under the shrine.
-			GameObject gameObject3 = Gunslinger.MainAssetBundle.LoadAsset<GameObject>("king");
+			// A copy of the "king" asset is made, so the NetworkIdentity and EntityLocator added
+			// here leave the loaded bundle asset as it was; the copy keeps the asset's name.
+			GameObject gameObject3 = UnityEngine.Object.Instantiate(Gunslinger.MainAssetBundle.LoadAsset<GameObject>("king"));
+			gameObject3.name = "king";
 			gameObject3.AddComponent<NetworkIdentity>();
 			gameObject3.AddComponent<EntityLocator>().entity = Prefabs.wickedShrinePrefab;
 			// Parenting must happen before the Find("king") lookup further down, which searches

@@ -34,10 +34,8 @@ namespace Gunslinger
             {
                 if (TeleporterInteraction.instance.isCharged)
                 {
-                    // A charged teleporter also silences the loop, and clearing playActivated lets
-                    // the opening sound play again.
+                    // A charged teleporter also silences the loop.
                     AkSoundEngine.StopPlayingID(ID);
-                    playActivated = false;
                 }
             }
             if (opened)

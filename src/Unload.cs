@@ -261,13 +261,13 @@ namespace Gunslinger
 
         public override InterruptPriority GetMinimumInterruptPriority()
         {
-            // After a release and minDuration, a PrioritySkill state may cut in; before that only
-            // Skill-level priority or higher may.
+            // After a release and minDuration, a Skill-level state may cut in; before that only
+            // PrioritySkill or higher may.
             if (this.buttonReleased && base.fixedAge >= this.minDuration)
             {
-                return InterruptPriority.PrioritySkill;
+                return InterruptPriority.Skill;
             }
-            return InterruptPriority.Skill;
+            return InterruptPriority.PrioritySkill;
         }
     }
 }

@@ -71,7 +71,7 @@ namespace Gunslinger
                 {
                     if (self.inventory)
                     {
-                        if (self.GetBody() && self.GetBody().baseNameToken == "GUNSLINGER_NAME")
+                        if (self.GetBody() && self.GetBody().baseNameToken == "GUNSLINGER_NAME" && self == localUser.cachedMaster)
                         {
                             ItemDef qualifiedDagger = RoR2Content.Items.LunarDagger;
 

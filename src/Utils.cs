@@ -84,9 +84,9 @@ namespace Gunslinger
                 GameObject obj = Object.Instantiate(Source);
                 obj.transform.SetParent(Parent.transform);
                 obj.transform.position = pos;
-                obj.transform.rotation.Set(rot.x, rot.y, rot.z, rot.w);
+                obj.transform.rotation = rot;
                 obj.transform.localPosition = pos;
-                obj.transform.localRotation.Set(rot.x, rot.y, rot.z, rot.w);
+                obj.transform.localRotation = rot;
                 obj.transform.localScale = scale;
                 obj.SetActive(true);
                 return obj;
@@ -135,15 +135,15 @@ namespace Gunslinger
                         characterBody.name = "Dark Spirit";
                         characterBody.baseNameToken = "Dark Spirit";
                         // Each stat is a quarter of the target's value, e.g. a baseDamage of 12
-                        // gives 3.
-                        characterBody.maxBarrier = targetBody.maxBarrier *= 0.25f;
-                        characterBody.baseDamage = targetBody.baseDamage *= 0.25f;
-                        characterBody.baseArmor = targetBody.baseArmor *= 0.25f;
-                        characterBody.baseAttackSpeed = targetBody.baseAttackSpeed *= 0.25f;
-                        characterBody.baseCrit = targetBody.baseCrit *= 0.25f;
-                        characterBody.baseMaxHealth = targetBody.baseMaxHealth *= 0.25f;
-                        characterBody.baseMaxShield = targetBody.baseMaxShield *= 0.25f;
-                        characterBody.baseRegen = targetBody.baseRegen *= 0.25f;
+                        // gives 3. The target keeps its own.
+                        characterBody.maxBarrier = targetBody.maxBarrier * 0.25f;
+                        characterBody.baseDamage = targetBody.baseDamage * 0.25f;
+                        characterBody.baseArmor = targetBody.baseArmor * 0.25f;
+                        characterBody.baseAttackSpeed = targetBody.baseAttackSpeed * 0.25f;
+                        characterBody.baseCrit = targetBody.baseCrit * 0.25f;
+                        characterBody.baseMaxHealth = targetBody.baseMaxHealth * 0.25f;
+                        characterBody.baseMaxShield = targetBody.baseMaxShield * 0.25f;
+                        characterBody.baseRegen = targetBody.baseRegen * 0.25f;
 
                         // Only elite buffs that the target currently has are copied, so the ally
                         // shows the same elite types.
@@ -330,9 +330,10 @@ namespace Gunslinger
                         ItemDisplayRuleSet idrs = theTransform.GetComponent<CharacterModel>().itemDisplayRuleSet;
                         if (idrs)
                         {
-                            // Removes the model's item display rules, so items are not drawn on
-                            // the spirit's model.
-                            Object.Destroy(idrs);
+                            // Drops this model's reference to the shared item display rules, so
+                            // items are not drawn on the spirit's model and every other model
+                            // keeps them.
+                            theTransform.GetComponent<CharacterModel>().itemDisplayRuleSet = null;
                         }
                         var tempMaterial = theTransform.gameObject.AddComponent<TemporaryOverlay>();
                         tempMaterial.duration = 999f;
@@ -358,7 +359,8 @@ namespace Gunslinger
             for (int i = CharacterMaster.readOnlyInstancesList.Count - 1; i >= 0; i--)
             {
                 var char1 = CharacterMaster.readOnlyInstancesList[i];
-                if (char1.teamIndex == TeamIndex.Player && char1.playerCharacterMasterController)
+                // A player who is dead and has no body gets no spirits.
+                if (char1.teamIndex == TeamIndex.Player && char1.playerCharacterMasterController && char1.GetBody())
                 {
                     // The seed is the player's current health truncated to an integer, e.g. 110.7
                     // becomes 110.

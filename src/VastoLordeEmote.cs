@@ -23,9 +23,10 @@ namespace Gunslinger {
             // Keeps the playing ID so OnExit can stop the roar early if the state is interrupted.
             ID =  AkSoundEngine.PostEvent(Sounds.vastolorderoar, base.gameObject);
             EffectManager.SimpleMuzzleFlash(VFX.vastolordeEffect, base.gameObject, "BaseObject", false);
-            // Parented to the object named "Scene Camera"; Find returns null if no such object
-            // exists, and Transform access then throws.
-            reiatsuInstance = UnityEngine.Object.Instantiate<GameObject>(VFX.reiatsuEffect, GameObject.Find("Scene Camera").transform);
+            // Parented to the object named "Scene Camera"; where there is none, as on a dedicated
+            // server, no overlay effect is made.
+            GameObject sceneCamera = GameObject.Find("Scene Camera");
+            reiatsuInstance = sceneCamera ? UnityEngine.Object.Instantiate<GameObject>(VFX.reiatsuEffect, sceneCamera.transform) : null;
 
             Transform modelTransform = GetModelTransform();
 
@@ -52,7 +53,7 @@ namespace Gunslinger {
             AkSoundEngine.StopPlayingID(ID);
             // Throws if the model was missing in OnEnter, since the overlay is then never created.
             this.temporaryOverlay.RemoveFromCharacterModel();
-            GameObject.Destroy(reiatsuInstance);
+            if (reiatsuInstance) GameObject.Destroy(reiatsuInstance);
         }
         /// <summary>
         /// Any priority lets any action, such as moving or firing, cancel the emote. OnExit still
