@@ -255,8 +255,8 @@ namespace Gunslinger.Controls
 
         /// <summary>
         /// Checks run in order: empty text, parse, above zero, server availability, remaining need,
-        /// then the server records the pick. A value that is not numeric or overflows int fails int.Parse
-        /// and is rejected.
+        /// then the server records the pick. A value that is not numeric or overflows int fails
+        /// int.Parse and is rejected.
         /// </summary>
         private void ProcessQuantity()
         {

@@ -61,8 +61,9 @@ namespace Gunslinger.Controls {
 
             Page = 0;
 
-            // Ceiling division by Lines. For example, 10 items give 14 / 5 = 2 pages, and 11 give 3.
-            Last = (StockItems.Length + Lines - 1) / Lines;
+            // Ceiling division by Lines. For example, 10 items give 14 / 5 = 2 pages, 11 give 3,
+            // and 0 items still give 1 page.
+            Last = Math.Max(1, (StockItems.Length + Lines - 1) / Lines);
 
             PopulateLines();
 
