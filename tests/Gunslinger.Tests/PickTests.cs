@@ -16,6 +16,15 @@ namespace Gunslinger.Tests
             Screen.Tap(Gun.RackList, "btnOK");
         }
 
+        /// <summary>Opens a pick from the task menu and presses Start.</summary>
+        private void StartPick(int pickId)
+        {
+            OpenTaskMenu();
+            Task("Pick Lists");
+            OpenRow(pickId);
+            Screen.Tap(Gun.TaskList, "btnAction");
+        }
+
         /// <summary>Finish, then the delivery options: package type, quantity, weight and dimensions.</summary>
         internal static DeliveryOptions Deliver(string weight)
         {
@@ -76,10 +85,7 @@ namespace Gunslinger.Tests
         {
             Ui.Run(() =>
             {
-                OpenTaskMenu();
-                Task("Pick Lists");
-                OpenRow(5003);
-                Screen.Tap(Gun.TaskList, "btnAction");
+                StartPick(5003);
                 Scan("BOLT-M8");
                 Assert.Equal("Warning: Not a valid stock code!", Boxes.Last);
                 Scan("SID+1");
@@ -94,10 +100,7 @@ namespace Gunslinger.Tests
             Data.Balances.Single(b => b.StockId == 1 && b.LocationId == 110).Quantity = 6;
             Ui.Run(() =>
             {
-                OpenTaskMenu();
-                Task("Pick Lists");
-                OpenRow(5001);
-                Screen.Tap(Gun.TaskList, "btnAction");
+                StartPick(5001);
                 Scan("BOLT-M8");
                 PickFrom("A-01-01", "BOLT-M8", "6");
                 Screen.Back();
@@ -134,10 +137,7 @@ namespace Gunslinger.Tests
         {
             Ui.Run(() =>
             {
-                OpenTaskMenu();
-                Task("Pick Lists");
-                OpenRow(5001);
-                Screen.Tap(Gun.TaskList, "btnAction");
+                StartPick(5001);
                 Scan("BOLT-M8");
                 Screen.Back();
                 Assert.False(Gun.RackList.Visible);
