@@ -150,7 +150,7 @@ namespace Gunslinger
         }
 
         /// <summary>
-        /// Unlike the other adders, this method and AddWarhouseName have no try/catch, so
+        /// Unlike the other adders, this method and AddWarehouseName have no try/catch, so
         /// exceptions reach the caller.
         /// </summary>
         public static void AddWarehouseLocation(WarehouseLocationDTO dto)
@@ -166,7 +166,7 @@ namespace Gunslinger
                 _locations.RemoveAt(0);
         }
 
-        public static void AddWarhouseName(int warehouseId, string warehouseName)
+        public static void AddWarehouseName(int warehouseId, string warehouseName)
         {
             if (_names == null)
                 _names = new Dictionary<int, string>();
@@ -288,7 +288,7 @@ namespace Gunslinger
             return _locations.SingleOrDefault(l => l.WarehouseId == warehouseId && l.LocationTypeId == typeId);
         }
 
-        public static string GerWarehouseName(int warehouseId)
+        public static string GetWarehouseName(int warehouseId)
         {
             if (_names == null || !_names.ContainsKey(warehouseId))
                 return null;

@@ -43,7 +43,7 @@ namespace Gunslinger
         }
 
         private static IScanner _barcode;
-        public static IScanner BarcodeRefrence
+        public static IScanner BarcodeReference
         {
             set
             {

@@ -18,7 +18,7 @@ namespace Gunslinger
     {
         private readonly IScanner _barcode;
 
-        private static readonly string[] Cardinals = new[]
+        private static readonly string[] Ordinals = new[]
                                                          {
                                                              "First", "Second", "Third", "Fourth", "Fifth"
                                                          };
@@ -359,7 +359,7 @@ namespace Gunslinger
             try
             {
                 _barcode = Hardware.GetBarcodeScanner();
-                Gun.BarcodeRefrence = _barcode;
+                Gun.BarcodeReference = _barcode;
                 Gun.ScannerIsAvailable = (_barcode != null);
             }
             catch
@@ -523,7 +523,7 @@ namespace Gunslinger
 
         private void Attempt(int n)
         {
-            lblWorking.Text = String.Format("{0} attempt failed...", Cardinals[n]);
+            lblWorking.Text = String.Format("{0} attempt failed...", Ordinals[n]);
             pnlWorking.Height = pnlWorking.Width / 2;
             pnlBorder.Height = pnlWorking.Height - pnlBorder.Top * 2;
             Update();
@@ -575,8 +575,8 @@ namespace Gunslinger
             try
             {
                 var newProcess = new ProcessStartInfo { FileName = @"Program Files\Gunslinger\Gunslinger.cab" };
-                var fendOff = new Process { StartInfo = newProcess };
-                fendOff.Start();
+                var installer = new Process { StartInfo = newProcess };
+                installer.Start();
                 Dispose();
                 return 2;
             }

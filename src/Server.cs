@@ -649,10 +649,10 @@ namespace Gunslinger
 
         public static string GetWarehouseName(int warehouseId)
         {
-            var warehouseName = CacheManager.GerWarehouseName(warehouseId);
+            var warehouseName = CacheManager.GetWarehouseName(warehouseId);
             if (warehouseName != null) return warehouseName;
             warehouseName = GetWarehouseNameFromServer(warehouseId);
-            CacheManager.AddWarhouseName(warehouseId, warehouseName);
+            CacheManager.AddWarehouseName(warehouseId, warehouseName);
             return warehouseName;                        
         }
 

@@ -223,8 +223,8 @@ namespace Gunslinger.Tests
                 Gun.BarcodeScannedCallback = read.Add;
                 var symbol = new SymbolScanner();
                 var m3 = new M3BlackScanner();
-                Gun.BarcodeRefrence = symbol;
-                Gun.BarcodeRefrence = m3;
+                Gun.BarcodeReference = symbol;
+                Gun.BarcodeReference = m3;
                 Symbol.Barcode.Barcode.Read("not yet enabled");
                 ScannerNet.Scanner.Read("not yet enabled");
                 symbol.Enable();
