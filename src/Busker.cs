@@ -71,9 +71,8 @@ public class Busker
             response = request.GetResponse();
             stream = response.GetResponseStream();
         }
-        catch (Exception e)
+        catch (Exception)
         {
-            var msg = e.Message;
             return false;
         }
 

@@ -35,11 +35,10 @@ namespace Gunslinger
 
                 foreach (var dto in array)
                 {
-                    var dto1 = dto;
                     // A courier entry is skipped only when both Id and RelatedValue match one
                     // already held. The same Id under a different RelatedValue is kept as a
                     // separate entry.
-                    if (_courier.All(c => c.Id != dto1.Id || c.RelatedValue != dto1.RelatedValue))
+                    if (_courier.All(c => c.Id != dto.Id || c.RelatedValue != dto.RelatedValue))
                         _courier.Add(dto);
                 }
             }

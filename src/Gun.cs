@@ -357,18 +357,18 @@ namespace Gunslinger
             return result;
         }
         
-        private static StockDto[] CheckStockCode(string s, bool cjs = false)
+        private static StockDto[] CheckStockCode(string s, bool withClient = false)
         {
             // The client-qualified lookup applies only when the input has "+". Its left part must
             // parse as the client id.
-            if (cjs && s.IndexOf("+") < 0)
+            if (withClient && s.IndexOf("+") < 0)
                 return null;
 
             var split = s.Split(new[] { '+' });
 
             var client = 0;
 
-            if (cjs)
+            if (withClient)
             {
                 try
                 {
@@ -381,9 +381,7 @@ namespace Gunslinger
             }
 
             // Only split[1] is used, so any text after a second "+" is ignored.
-            var code = cjs ? Server.GetStockDetails(client, split[1]) : Server.GetStockDetails(0, s);
-            if (code == null) return null;
-            return code;
+            return withClient ? Server.GetStockDetails(client, split[1]) : Server.GetStockDetails(0, s);
         }
 
         private static StockDto[] CheckStockId(int stockId)

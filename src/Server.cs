@@ -1147,8 +1147,7 @@ namespace Gunslinger
             {
                 try
                 {
-                    var dimensions = WarehouseService.SuggestedConsignmentDimensions(consignmentId);
-                    return dimensions;
+                    return WarehouseService.SuggestedConsignmentDimensions(consignmentId);
                 }
                 catch (Exception e)
                 {

@@ -305,33 +305,34 @@ namespace Gunslinger.Controls
         }
 
         /// <summary>
-        /// When cjs is set, the input must look like "12+AB100", which queries (12, "AB100").
-        /// Otherwise the query is (0, whole text). A missing '+' or a non-numeric prefix fails.
+        /// When withClient is set, the input must look like "12+AB100", which queries (12,
+        /// "AB100"). Otherwise the query is (0, whole text). A missing '+' or a non-numeric prefix
+        /// fails.
         /// </summary>
-        private bool CheckStockCode(string s, bool cjs)
+        private bool CheckStockCode(string s, bool withClient)
         {
-            if (cjs && s.IndexOf("+") < 0)
+            if (withClient && s.IndexOf("+") < 0)
                 return false;
 
-            string[] sa = s.Split('+');
-            int para = 0;
-            if (cjs)
+            string[] parts = s.Split('+');
+            int clientId = 0;
+            if (withClient)
             {
                 try
                 {
-                    para = int.Parse(sa[0]);
+                    clientId = int.Parse(parts[0]);
                 }
                 catch
                 {
                     return false;
                 }
             }
-            StockDto[] i = (cjs ? Server.GetStockDetails(para, sa[1]) : Server.GetStockDetails(0, s));
-            if (i == null)
+            StockDto[] stock = (withClient ? Server.GetStockDetails(clientId, parts[1]) : Server.GetStockDetails(0, s));
+            if (stock == null)
                 return false;
-            lblCode.Text = i[0].StockCode;
-            _stockId = i[0].StockId;
-            lblDescription.Text = i[0].Description;
+            lblCode.Text = stock[0].StockCode;
+            _stockId = stock[0].StockId;
+            lblDescription.Text = stock[0].Description;
             return true;
         }
 
