@@ -30,7 +30,7 @@ namespace Gunslinger.Controls
             pbUrgency.Top = 0;
             // The urgency strip holds four equal frames stacked vertically; with a height of 60
             // each is 15 high, matching the spacer panel that clips it.
-            int ordinal = pbUrgency.Height / 4;
+            int frameHeight = pbUrgency.Height / 4;
 
             lblTitle.Text = String.Format("{0}: {1}", activity.ActivityId, activity.Narrative);
             lblCreated.Text = (activity.Created != null)
@@ -62,17 +62,17 @@ namespace Gunslinger.Controls
                 // 2 hours shift the strip up one, two and three frames.
                 if (ts.TotalHours < 8)
                 {
-                    pbUrgency.Top = -ordinal;
+                    pbUrgency.Top = -frameHeight;
                 }
 
                 if (ts.TotalHours < 4)
                 {
-                    pbUrgency.Top = -2 * ordinal;
+                    pbUrgency.Top = -2 * frameHeight;
                 }
 
                 if (ts.TotalHours < 2)
                 {
-                    pbUrgency.Top = -3 * ordinal;
+                    pbUrgency.Top = -3 * frameHeight;
                 }
             }
             else
@@ -167,15 +167,15 @@ namespace Gunslinger.Controls
             // The icon sheet is a 3-column grid of 32-pixel cells (96 wide, 320 high). Moving the
             // picture box left picks the column and moving it up picks the row inside the 32x32
             // icon panel.
-            int ordinal = pbIcon.Width / 3;
+            int cellSize = pbIcon.Width / 3;
             if (_type == ActivityType.ReturnCount)
             {
-                if (Activity.StatusId == 1)
+                if (Activity.StatusId == (int)PickStatus.Waiting)
                 {
                     pbIcon.Left = 0;
                 }
                 // ReturnCount lines always use row 9, whatever their TypeId.
-                pbIcon.Top = -ordinal * 9;
+                pbIcon.Top = -cellSize * 9;
                 return;
             }
 
@@ -184,55 +184,55 @@ namespace Gunslinger.Controls
                 case PickListType.ReturnFromVan:
 
 
-                    // For returns from van the first column is used when the status is 7, not 1.
-                    if (Activity.StatusId == 7)
+                    // Returns from van use the first column when InTransit, not when Waiting.
+                    if (Activity.StatusId == (int)PickStatus.InTransit)
                     {
                         pbIcon.Left = 0;
                     }
-                    pbIcon.Top = -ordinal*4;
+                    pbIcon.Top = -cellSize*4;
 
 
                     break;
                 case PickListType.PuttingAway:
-                    if (Activity.StatusId == 1)
+                    if (Activity.StatusId == (int)PickStatus.Waiting)
                     {
                         pbIcon.Left = 0;
                     }
-                    pbIcon.Top = -ordinal*3;
+                    pbIcon.Top = -cellSize*3;
                     break;
                 case PickListType.VanRemoteCall:
-                    if (Activity.StatusId == 1)
+                    if (Activity.StatusId == (int)PickStatus.Waiting)
                     {
                         pbIcon.Left = 0;
                     }
-                    pbIcon.Top = -ordinal*5;
+                    pbIcon.Top = -cellSize*5;
                     break;
                 case PickListType.ContainerDelivery:
-                    if (Activity.StatusId == 1)
+                    if (Activity.StatusId == (int)PickStatus.Waiting)
                     {
                         pbIcon.Left = 0;
                     }
-                    pbIcon.Top = -ordinal * 6;
+                    pbIcon.Top = -cellSize * 6;
                     break;
                 case PickListType.DeliveryOnly:
-                    if (Activity.StatusId == 1)
+                    if (Activity.StatusId == (int)PickStatus.Waiting)
                     {
                         pbIcon.Left = 0;
                     }
-                    pbIcon.Top = -ordinal * 7;
+                    pbIcon.Top = -cellSize * 7;
                     break;
                 case PickListType.DeliveryInstall:
-                    if (Activity.StatusId == 1)
+                    if (Activity.StatusId == (int)PickStatus.Waiting)
                     {
                         pbIcon.Left = 0;
                     }
-                    pbIcon.Top = -ordinal * 8;
+                    pbIcon.Top = -cellSize * 8;
                     break;
                 default:
                     // The column follows StatusId - 1 and the row follows the numeric TypeId, so a
                     // status of 2 shows column 1.
-                    pbIcon.Left = -ordinal*(_activity.StatusId - 1);
-                    pbIcon.Top = -ordinal*((int) _activity.TypeId);
+                    pbIcon.Left = -cellSize*(_activity.StatusId - 1);
+                    pbIcon.Top = -cellSize*((int) _activity.TypeId);
                     break;
             }
 

@@ -89,14 +89,14 @@ namespace Gunslinger.Controls
             lblRef.Text = Consignment.Reference.StartsWith("#") 
                 ? String.Format("ID = {0}", Consignment.Id) 
                 : Consignment.Reference;
-            cmDate.Visible = (consignment.PickListServiceLevelId == 2);
+            cmDate.Visible = (consignment.PickListServiceLevelId == (int)PickServiceLevel.RequiredOn);
             lblDate.Text = String.Format("{0} {1}", consignment.RequiredDate.ToShortDateString(), consignment.RequiredDate.ToShortTimeString());
             switch (Mode)
             {
                 case ConsignmentMode.Pick:
                 case ConsignmentMode.PickAndPack:
-                    // Only picks with StatusId 3 count as done, e.g. 2 of 5 shows "2/5".
-                    int pickedUp = consignment.Picks.Count(p => p.StatusId == 3);
+                    // Only picked picks count as done, e.g. 2 of 5 shows "2/5".
+                    int pickedUp = consignment.Picks.Count(p => p.StatusId == (int)PickStatus.Picked);
                     lblPicks.Text = String.Format("{0}/{1}", pickedUp, Consignment.Picks.Length);
                     lblPicks.ForeColor = System.Drawing.Color.Red;
                     break;

@@ -71,7 +71,7 @@ namespace Gunslinger.Controls
 
 		private PickDto[] AllDtos;
 
-		private int Mode;
+		private ActivityType Mode;
 
 		private int Page;
 
@@ -217,7 +217,7 @@ namespace Gunslinger.Controls
 
 		public void Activate(ActivityType activityType, int? relatedId)
 		{
-			Mode = (int)activityType;
+			Mode = activityType;
 			RelatedId = relatedId;
 			switch (activityType)
 			{
@@ -267,9 +267,9 @@ namespace Gunslinger.Controls
 			Gun.PopBackMenuCallback();
 			SendToBack();
 			Hide();
-			// In mode 100, control is handed back to Gun.Consignments before Deactivated
+			// For a consignment, control is handed back to Gun.Consignments before Deactivated
 			// subscribers are told.
-			if (Mode == 100)
+			if (Mode == ActivityType.Consignment)
 			{
 				Gun.Consignments.CallbackTarget();
 			}
@@ -280,21 +280,20 @@ namespace Gunslinger.Controls
 		{
 			switch (Mode)
 			{
-				case 1:
-					// Lines with status 4 are ignored. They are also not marked as the current
-					// line.
-					if (selectedLine.Activity.StatusId == 4)
+				case ActivityType.Pick:
+					// Collected lines are ignored. They are also not marked as the current line.
+					if (selectedLine.Activity.StatusId == (int)PickStatus.Collected)
 					{
 						return;
 					}
 					Gun.Working("Loading pick list");
 					Gun.TaskList.Activate(new PickList.PickListDelegate(PickListCallback));
-					// Only mode 1 passes true to LoadActivity; every other mode passes false.
+					// Only picks pass true to LoadActivity; every other type passes false.
 					Gun.TaskList.LoadActivity(selectedLine.Activity, true);
 					Gun.Finished();
 					break;
-				case 100:
-					if (selectedLine.Activity.StatusId == 4)
+				case ActivityType.Consignment:
+					if (selectedLine.Activity.StatusId == (int)PickStatus.Collected)
 					{
 						return;
 					}
@@ -303,27 +302,27 @@ namespace Gunslinger.Controls
 					Gun.TaskList.LoadActivity(selectedLine.Activity, false);
 					Gun.Finished();
 					break;
-				case 2:
+				case ActivityType.Collect:
 					Gun.Working("Loading pick list");
 					Gun.EngineerCollect.Activate(selectedLine.Activity);
 					Gun.Finished();
 					break;
-				case 3:
+				case ActivityType.Booking:
 					Gun.Working("Loading Put Away Deliveres");
 					Gun.TaskList.Activate(new PickList.PickListDelegate(PickListCallback));
 					Gun.TaskList.LoadActivity(selectedLine.Activity, false);
 					break;
-				case 10:
+				case ActivityType.Return:
 					Gun.Working("Loading Returns");
 					Gun.TaskList.Activate(new PickList.PickListDelegate(PickListCallback));
 					Gun.TaskList.LoadActivity(selectedLine.Activity, false);
 					break;
-				case 99:
+				case ActivityType.ReturnCount:
 					Gun.ReturnCount.Activate(new ReturnCount.PickListDelegate(PickListCallback));
 					Gun.ReturnCount.LoadActivity(selectedLine.Activity);
 					break;
 			}
-			// The selection is recorded for any mode, including a mode with no case above.
+			// The selection is recorded for any type, including a type with no case above.
 			CurrentLine = selectedLine;
 			CurrentLine.Select();
 		}
@@ -340,7 +339,7 @@ namespace Gunslinger.Controls
 				int index = i + Page * 3;
 				if (index < PickDtos.Length)
 				{
-					PickLines[i].LoadPick(PickDtos[index], new ActivitiyLine.JobLineDelegate(LineSelected), (ActivityType)Mode);
+					PickLines[i].LoadPick(PickDtos[index], new ActivitiyLine.JobLineDelegate(LineSelected), Mode);
 					PickLines[i].Show();
 				}
 				else
@@ -365,16 +364,16 @@ namespace Gunslinger.Controls
 			pbRightFfirst.Visible = false;
 			lblPage.Text = string.Format("{0}/{1}", Page + 1, Last);
 			string title = "";
-			if (Mode == 1)
+			if (Mode == ActivityType.Pick)
 			{
 				title = "Picks";
 			}
-			if (Mode == 2)
+			if (Mode == ActivityType.Collect)
 			{
 				title = "Collections";
 			}
-			// For example, page index 1 of 7 jobs in mode 1 reads "Picks 4-6 of 7". Modes other
-			// than 1 and 2 get no title.
+			// For example, page index 1 of 7 picks reads "Picks 4-6 of 7". Types other than picks
+			// and collections get no title.
 			lblHeading.Text = PickDtos.Length > 3
 				? string.Format("{3} {0}-{1} of {2}", Page * 3 + 1, Math.Min(Page * 3 + 3, PickDtos.Length), PickDtos.Length, title)
 				: title;
@@ -385,25 +384,25 @@ namespace Gunslinger.Controls
 			Gun.Working("Loading picks");
 			switch (Mode)
 			{
-				case 1:
+				case ActivityType.Pick:
 					int[] shortages;
 					PickDtos = Server.GetUsersAvailablePicks(Gun.WarehouseId, Gun.UserId, out shortages);
 					// Loading picks also refreshes the shortage list that Gun.Shortage holds.
 					Gun.Shortage = shortages.ToList();
 					break;
-				case 2:
+				case ActivityType.Collect:
 					PickDtos = Server.GetAvailableCollectionsA(Gun.WarehouseId);
 					break;
-				case 3:
+				case ActivityType.Booking:
 					PickDtos = Server.GetAvailablePuttingAway(Gun.WarehouseId);
 					break;
-				case 10:
+				case ActivityType.Return:
 					PickDtos = Server.GetVanReturns(Gun.WarehouseId);
 					break;
-				case 99:
+				case ActivityType.ReturnCount:
 					PickDtos = Server.GetAvailableReturnCounts(Gun.WarehouseId);
 					break;
-				case 100:
+				case ActivityType.Consignment:
 					// Without a RelatedId, the previous list is kept. If there was none before, it
 					// falls through to the empty-list path below.
 					if (RelatedId.HasValue)

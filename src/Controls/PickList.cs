@@ -106,7 +106,7 @@ namespace Gunslinger.Controls
 									string.Format("for activity {0}", _activity.ActivityId));
 						MessageBox.Show("Some items have not been put away! This action will stay open.", "Finish...",
 										MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-						_activity.StatusId = 2;
+						_activity.StatusId = (int)PickStatus.Picking;
 						Deactivate();
 						_callback.Invoke(false, true);
 						return;
@@ -118,7 +118,7 @@ namespace Gunslinger.Controls
 					if (ans == DialogResult.Cancel) return;
 					if (ans == DialogResult.No)
 					{
-  						_activity.StatusId = 2;
+  						_activity.StatusId = (int)PickStatus.Picking;
 						Deactivate();
 						_callback.Invoke(false, (ans == DialogResult.Yes));
 						return;
@@ -152,7 +152,7 @@ namespace Gunslinger.Controls
 					{
 						Gun.History.AddEvent(HistoryType.PutAwayComplete, "Completed putting away", 
 									string.Format("for activity {0}", _activity.ActivityId));
-						_activity.StatusId = 3;
+						_activity.StatusId = (int)PickStatus.Picked;
 						_status = 3;
 						End();
 						return;
@@ -366,7 +366,7 @@ namespace Gunslinger.Controls
 				return;
 			}
 			_status = GetStatus();
-			if (activity.StatusId == 1 || activity.StatusId == 7)
+			if (activity.StatusId == (int)PickStatus.Waiting || activity.StatusId == (int)PickStatus.InTransit)
 			{
 				btnAction.Enabled = true;
 				btnAction.Text = "Start";
