@@ -13,10 +13,10 @@ namespace Gunslinger.Controls
             InitializeComponent();
             // Keep a reference to the instructions page so it can be removed from the tab control
             // and put back later.
-            _tabInstrCopy = tabInstructions;
+            _instructionsTab = tabInstructions;
         }
 
-        private readonly TabPage _tabInstrCopy;
+        private readonly TabPage _instructionsTab;
 
         public void Activate(ConsignDto consignment, ConsignmentMode mode)
         {
@@ -132,20 +132,20 @@ namespace Gunslinger.Controls
                 {
                     lblInstructions.Text = "";
                     // The instructions tab is hidden when there is nothing to show.
-                    if (tabDetail.TabPages.Contains(_tabInstrCopy))
+                    if (tabDetail.TabPages.Contains(_instructionsTab))
                     {
-                        int pos = tabDetail.TabPages.IndexOf(_tabInstrCopy);
+                        int pos = tabDetail.TabPages.IndexOf(_instructionsTab);
                         tabDetail.TabPages.RemoveAt(pos);
                     }
                 }
                 else
                 {
                     lblInstructions.Text = pick.Instructions;
-                    if (!tabDetail.TabPages.Contains(_tabInstrCopy))
+                    if (!tabDetail.TabPages.Contains(_instructionsTab))
                     {
                         
                         // Appended at the end so it stays after Destination and Contents.
-                        tabDetail.TabPages.Insert(tabDetail.TabPages.Count, _tabInstrCopy);
+                        tabDetail.TabPages.Insert(tabDetail.TabPages.Count, _instructionsTab);
                     }
                 }
             }
@@ -164,9 +164,9 @@ namespace Gunslinger.Controls
             try
             {
                 // The consignment view never shows the instructions tab.
-                if (tabDetail.TabPages.Contains(_tabInstrCopy))
+                if (tabDetail.TabPages.Contains(_instructionsTab))
                 {
-                    int pos = tabDetail.TabPages.IndexOf(_tabInstrCopy);
+                    int pos = tabDetail.TabPages.IndexOf(_instructionsTab);
                     tabDetail.TabPages.RemoveAt(pos);
                 }
 

@@ -166,8 +166,8 @@ namespace Gunslinger.Controls
       if (CurrentMode == ConsignmentMode.Dispatch)
       {
         // Start off with fetching the couriers
-        var cl = Server.GetActiveCouriers();
-        if (cl == null)
+        var couriers = Server.GetActiveCouriers();
+        if (couriers == null)
         {
           // No list available!
           pnlCourier.Visible = false;
@@ -176,7 +176,7 @@ namespace Gunslinger.Controls
           return false;
         }
 
-        cboCouriers.DataSource = cl;
+        cboCouriers.DataSource = couriers;
         cboCouriers.SelectedItem = null;
         // Zero means no courier is chosen yet. ScannerCallback ignores scans until a selection
         // sets a real id.
@@ -371,26 +371,26 @@ namespace Gunslinger.Controls
       int posInPanel = 0;
       for (int rIndex = currentRow; rIndex <= lastRow; rIndex++)
       {
-        var list = new ConsignmentLine();
-        list.LoadConsignment(Consignments[rIndex], CurrentMode);
-        list.ManualCallback = ScannerCallback;
+        var line = new ConsignmentLine();
+        line.LoadConsignment(Consignments[rIndex], CurrentMode);
+        line.ManualCallback = ScannerCallback;
         if (CurrentMode == ConsignmentMode.Configure)
         {
           // Only Configure lines get a callback that reloads the whole list. In the other modes,
           // lines reach the scanner path through ManualCallback.
-          list.Callback = CallbackTarget;
+          line.Callback = CallbackTarget;
         }
         else
         {
-          list.Callback = null;
+          line.Callback = null;
         }
 
-        pnlList.Controls.Add(list);
+        pnlList.Controls.Add(line);
         // Top is set after the line is added, and each line is placed directly below the previous
         // one using its own Height.
-        list.Top = posInPanel;
+        line.Top = posInPanel;
 
-        posInPanel += list.Height;
+        posInPanel += line.Height;
       }
 
       lblPage.Text = String.Format("{0}/{1}", PageBeingShown, PageUpperLimit);

@@ -68,7 +68,7 @@ namespace Gunslinger.Controls
             PickId = 0;
 
             // configure UI for consignment
-            lblHeading.Text = string.Format("Collect Consignment");
+            lblHeading.Text = "Collect Consignment";
 
             // create new ui for each picklist
             var picks = Server.GetPicksByConsignment( ConsignmentId, true, true );

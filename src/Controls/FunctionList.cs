@@ -11,8 +11,8 @@ namespace Gunslinger.Controls
     /// </summary>
     public partial class FunctionList : UserControl
     {
-        private int sbHeight;
-        private int panellHeight;
+        private int scrollHeight;
+        private int headerHeight;
 
         public FunctionList()
         {
@@ -95,8 +95,8 @@ namespace Gunslinger.Controls
 
             // Both heights must be captured before ResizeScrollBar runs, because it and the scroll
             // handler use them. The scroll area is the control height minus the header.
-            sbHeight = Height - pnlHeader.Height;
-            panellHeight = pnlHeader.Height;
+            scrollHeight = Height - pnlHeader.Height;
+            headerHeight = pnlHeader.Height;
             ResizeScrollBar();
           
             // Uploads logged errors whenever the activity list or consignments screen closes.
@@ -137,24 +137,24 @@ namespace Gunslinger.Controls
         {
             // Moves the task panel up by the scroll offset while keeping it just below the header.
             // At Value 0 the panel starts at the header's height.
-            pnlSelect.Top = -vScrollBar.Value + panellHeight;
+            pnlSelect.Top = -vScrollBar.Value + headerHeight;
         }
 
         private void ResizeScrollBar()
         {
-            var heightLeft = pnlSelect.Height - sbHeight;
+            var heightLeft = pnlSelect.Height - scrollHeight;
 
-            vScrollBar.Height = sbHeight;
+            vScrollBar.Height = scrollHeight;
 
             vScrollBar.Maximum = heightLeft;
             // Sets the thumb size so the largest reachable Value equals heightLeft. With Height
-            // 216 and a 30-pixel header, sbHeight is 186 and heightLeft is 476 - 186 = 290.
+            // 216 and a 30-pixel header, scrollHeight is 186 and heightLeft is 476 - 186 = 290.
             // LargeChange becomes 291 and Maximum becomes 580, so Value can reach 580 - 291 + 1 =
             // 290. At that point the panel's bottom lines up with the bottom of the control.
-            vScrollBar.LargeChange = vScrollBar.Maximum / 1 + 1;
+            vScrollBar.LargeChange = vScrollBar.Maximum + 1;
             vScrollBar.Maximum = (vScrollBar.LargeChange * 2) - 2;
 
-            pnlSelect.Top = -vScrollBar.Value + panellHeight;
+            pnlSelect.Top = -vScrollBar.Value + headerHeight;
         }
     }
 }

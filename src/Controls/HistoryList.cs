@@ -8,7 +8,7 @@ namespace Gunslinger.Controls
        System.Windows.Forms.UserControl
    {    private readonly HistoryLine[] _lines;
         private int _next;
-        private int _many;
+        private int _count;
         private System.ComponentModel.IContainer components;
          private System.Windows.Forms.Panel pnlList;
         private System.Windows.Forms.Label lblHeading;
@@ -33,7 +33,7 @@ namespace Gunslinger.Controls
 				/// overwritten holds the oldest event and goes to the bottom, at 7*31 = 217.
 				/// </summary>
 				public void AddEvent(HistoryType action, string title, string narrative)
-				{   if(_many>7)
+				{   if(_count>7)
 				    {  for(int i=0; i<8; i++)
 					     {  _lines[i].Top-=31;  }
 					     _lines[_next].Top=7*31; }
@@ -42,9 +42,9 @@ namespace Gunslinger.Controls
 				        
 				    _lines[_next].LoadLine(action, title, narrative);
 				       _next++;
-					     _many++;
+					     _count++;
 					     
-					     // _next wraps within 0..7, while _many keeps counting, so it only tells
+					     // _next wraps within 0..7, while _count keeps counting, so it only tells
 					     // whether the list is full.
 					     if(_next>7)
 					     _next=0;  }

@@ -80,22 +80,22 @@ namespace Gunslinger.Controls {
         public void PopulateLines() {
             ClearControls();
 
-            int p = Page*Lines;
-            int t = 0;
+            int index = Page*Lines;
+            int top = 0;
 
             for (int i = 0; i < Lines; i++) {
                 // The loop stops at the end of the array, so the last page may show fewer than
                 // Lines rows.
-                if (p == StockItems.Length) {
+                if (index == StockItems.Length) {
                     break;
                 } else {
-                    var rc = new ReturnCountLine(UpdateItem) {Top = t};
+                    var line = new ReturnCountLine(UpdateItem) {Top = top};
 
-                    t += rc.Height;
+                    top += line.Height;
 
-                    rc.LoadLine(StockItems[p]);
-                    pnlList.Controls.Add(rc);
-                    p++;
+                    line.LoadLine(StockItems[index]);
+                    pnlList.Controls.Add(line);
+                    index++;
                 }
             }
             lblPage.Text = string.Format("{0}/{1}", (Page + 1), Last);

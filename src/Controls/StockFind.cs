@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ScannerNet;
 
 namespace Gunslinger.Controls {
     public partial class StockFind : UserControl {
@@ -78,27 +77,23 @@ namespace Gunslinger.Controls {
             Gun.Working("Loading");
             var height = 0;
 
-            var tCount = 0;
-
             var listings = Server.GetStockLocation(stockId, 0) ?? new Vector.LocationDto[0];
 
             pnlStockFound.Controls.Clear();
-            foreach (var rInfo in listings) {
-                var ri = new RackLine();
-                ri.LoadLocation(rInfo, 0);
-                ri.Top = height;
-                ri.Width = 150;
-                pnlStockFound.Controls.Add(ri);
-                height += ri.Height;
-                ri.LoadLocation(rInfo, 0);
-                tCount++;
+            foreach (var listing in listings) {
+                var line = new RackLine();
+                line.LoadLocation(listing, 0);
+                line.Top = height;
+                line.Width = 150;
+                pnlStockFound.Controls.Add(line);
+                height += line.Height;
             }
             // The panel holds every listing, so the scroll range covers them all.
             pnlStockFound.Height = height;
 
             // Scrolling is enabled only when the listings are taller than the visible panel.
             if (height > Height - pnlInfo.Bottom) {
-                pResizeScrollBar();
+                ResizeScrollBar();
                 vScrollBar.Enabled = true;
             } else {
                 vScrollBar.Enabled = false;
@@ -119,12 +114,12 @@ namespace Gunslinger.Controls {
             pnlStockFound.Top = -(vScrollBar.Value) + pnlInfo.Bottom;
         }
 
-        private void pResizeScrollBar() {
+        private void ResizeScrollBar() {
             vScrollBar.Height = Height - pnlInfo.Bottom;
             // Maximum is the height of the panel that falls below the visible area, the distance
             // the list has to scroll.
             vScrollBar.Maximum = pnlStockFound.Height - (Height - pnlInfo.Bottom);
-            vScrollBar.LargeChange = vScrollBar.Maximum / 1 + 1;
+            vScrollBar.LargeChange = vScrollBar.Maximum + 1;
             // With LargeChange = M + 1 and Maximum = 2(M + 1) - 2 = 2M, the highest reachable
             // value is Maximum - LargeChange + 1 = M. For example, M = 40 gives LargeChange 41 and
             // Maximum 80, so Value runs from 0 to 40.
