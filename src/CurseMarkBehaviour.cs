@@ -21,10 +21,10 @@ namespace Gunslinger
         private void OnEnable()
         {
             this.characterBody = base.GetComponent<CharacterBody>();
-            if ((bool)(Object)this.characterBody && (bool)(Object)this.characterBody.modelLocator && (bool)(Object)this.characterBody.modelLocator.modelTransform)
+            if (this.characterBody && this.characterBody.modelLocator && this.characterBody.modelLocator.modelTransform)
             {
                 CharacterModel characterModel = this.characterBody.modelLocator.modelTransform.GetComponent<CharacterModel>();
-                if ((bool)(Object)characterModel)
+                if (characterModel)
                 {
                     this.temporaryOverlay = this.characterBody.modelLocator.modelTransform.gameObject.AddComponent<TemporaryOverlay>();
                     this.temporaryOverlay.duration = 3.0f;
@@ -46,27 +46,27 @@ namespace Gunslinger
 
         private void FixedUpdate()
         {
-            if ((bool)(Object)this.characterBody && !this.characterBody.HasBuff(Prefabs.curseMark))
+            if (this.characterBody && !this.characterBody.HasBuff(Prefabs.curseMark))
             {
                 // Destroying the component runs OnDisable, which plays the pop sound and removes
                 // the effect and overlay.
-                Destroy((Object)this);
+                Destroy(this);
             }
         }
 
         private void OnDisable()
         {
-            if ((bool)(Object)this.characterBody)
+            if (this.characterBody)
             {
                 AkSoundEngine.PostEvent(Sounds.cursepop, gameObject);
             }
-            if ((bool)(Object)effectInstance)
+            if (effectInstance)
             {
-                Destroy((Object)effectInstance);
+                Destroy(effectInstance);
             }
             // The overlay may already have destroyed itself after its duration, so this check
             // skips the removal then.
-            if ((bool)(Object)temporaryOverlay)
+            if (temporaryOverlay)
             {
                 this.temporaryOverlay.RemoveFromCharacterModel();
             }

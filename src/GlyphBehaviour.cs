@@ -56,7 +56,7 @@ namespace Gunslinger
                 opened = interaction.Networkopened;
             }
             HurtBox target = this.SearchForTarget();
-            if ((bool)target && !opened)
+            if (target && !opened)
             {
                 // Find returns null if the prefab has no child named "glyph", and the chained
                 // gameObject access then throws every tick.
@@ -143,7 +143,7 @@ namespace Gunslinger
                 playActivated = false;
                 AkSoundEngine.StopPlayingID(ID);
             }
-            if ((bool)TeleporterInteraction.instance)
+            if (TeleporterInteraction.instance)
             {
                 // A charged teleporter stops the sound; the flag stays, so it is not played again.
                 if (TeleporterInteraction.instance.isCharged)
@@ -159,10 +159,10 @@ namespace Gunslinger
                     {
                         playActivated = true;
                         GameObject video = base.gameObject.transform.Find("video").gameObject;
-                        if ((bool)video)
+                        if (video)
                         {
                             VideoPlayer playerVideo = video.GetComponent<VideoPlayer>();
-                            if ((bool)playerVideo)
+                            if (playerVideo)
                             {
                                 playerVideo.Play();
                             }
@@ -203,7 +203,7 @@ namespace Gunslinger
                 playActivated = false;
                 AkSoundEngine.StopPlayingID(ID);
             }
-            if ((bool)TeleporterInteraction.instance)
+            if (TeleporterInteraction.instance)
             {
                 if (TeleporterInteraction.instance.isCharged)
                 {
@@ -211,7 +211,7 @@ namespace Gunslinger
                 }
             }
             HurtBox target = this.SearchForTarget();
-            if ((bool)target && !opened)
+            if (target && !opened)
             {
                 if (!play)
                 {

@@ -11,7 +11,7 @@ using RoR2.UI.MainMenu;
 using R2API;
 using UnityEngine.Rendering;
 using UnityEngine.Rendering.PostProcessing;
-using RoR2Audio = On.RoR2.BarrelInteraction;
+using RoR2BarrelInteraction = On.RoR2.BarrelInteraction;
 using RoR2PurchaseInteraction = On.RoR2.PurchaseInteraction;
 using static RoR2.Chat;
 
@@ -45,7 +45,7 @@ namespace Gunslinger
             RoR2Stage.FixedUpdate += Stage_FixedUpdate;
             GlobalEventManager.onCharacterDeathGlobal += ItemEffectSetup;
             RoR2PurchaseInteraction.OnInteractionBegin += ShrineSetup;
-            RoR2Audio.OnInteractionBegin += WickedInteraction;
+            RoR2BarrelInteraction.OnInteractionBegin += WickedInteraction;
             On.RoR2.UI.MainMenu.BaseMainMenuScreen.OnEnter += BaseMainMenuScreen_OnEnter;
         }
 
@@ -166,7 +166,7 @@ namespace Gunslinger
         /// One hook for every BarrelInteraction in the game. The custom objects are told apart only
         /// by displayNameToken, so these token strings must match the prefabs exactly.
         /// </summary>
-        private static void WickedInteraction(RoR2Audio.orig_OnInteractionBegin orig, BarrelInteraction self, Interactor interactor)
+        private static void WickedInteraction(RoR2BarrelInteraction.orig_OnInteractionBegin orig, BarrelInteraction self, Interactor interactor)
         {
             // orig runs first, so the barrel is already marked opened before the custom logic
             // below. The refusal branches rely on this and undo it.
@@ -183,7 +183,7 @@ namespace Gunslinger
 
                     // FindObjectsOfTypeAll also returns inactive objects, which GameObject.Find
                     // cannot reach. The HideFlags.None test skips internally hidden objects.
-                    Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>() as Transform[];
+                    Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>();
                     for (int i = 0; i < objs.Length; i++)
                     {
                         if (objs[i].hideFlags == HideFlags.None)
@@ -518,7 +518,7 @@ namespace Gunslinger
                         }
                     }
 
-                    Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>() as Transform[];
+                    Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>();
                     for (int i = 0; i < objs.Length; i++)
                     {
                         if (objs[i].hideFlags == HideFlags.None)
@@ -552,7 +552,7 @@ namespace Gunslinger
                                 objs[i].localPosition = new Vector3(0, -1, -15);
                                 objs[i].localRotation = Quaternion.Euler(355, 0, 0);
                                 objs[i].localScale = new Vector3(1, 1, 5);
-                                MeshRenderer[] stalagmiteRenderers = objs[i].gameObject.GetComponentsInChildren<MeshRenderer>() as MeshRenderer[];
+                                MeshRenderer[] stalagmiteRenderers = objs[i].gameObject.GetComponentsInChildren<MeshRenderer>();
                                 foreach (MeshRenderer element in stalagmiteRenderers)
                                 {
                                     element.material = snowyiceMaterial;
@@ -605,7 +605,7 @@ namespace Gunslinger
 
                         // The blocking shrine geometry is removed only when the shrine roll
                         // succeeded, so the area stays sealed on the other 80% of loads.
-                        Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>() as Transform[];
+                        Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>();
                         for (int i = 0; i < objs.Length; i++)
                         {
                             if (objs[i].hideFlags == HideFlags.None)
@@ -641,7 +641,7 @@ namespace Gunslinger
                             }
                         }
 
-                        Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>() as Transform[];
+                        Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>();
                         for (int i = 0; i < objs.Length; i++)
                         {
                             if (objs[i].hideFlags == HideFlags.None)
@@ -737,7 +737,7 @@ namespace Gunslinger
                         }
                     }
 
-                    Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>() as Transform[];
+                    Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>();
                     for (int i = 0; i < objs.Length; i++)
                     {
                         if (objs[i].hideFlags == HideFlags.None)
@@ -804,7 +804,7 @@ namespace Gunslinger
                         }
                     }
 
-                    Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>() as Transform[];
+                    Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>();
                     for (int i = 0; i < objs.Length; i++)
                     {
                         if (objs[i].hideFlags == HideFlags.None)
@@ -828,7 +828,7 @@ namespace Gunslinger
 
                     // GameObject.Find returns only active objects, so StalagmiteGroup must be
                     // active at this point.
-                    MeshRenderer[] renderers = GameObject.Find("StalagmiteGroup").transform.GetComponentsInChildren<MeshRenderer>() as MeshRenderer[];
+                    MeshRenderer[] renderers = GameObject.Find("StalagmiteGroup").transform.GetComponentsInChildren<MeshRenderer>();
                     foreach (MeshRenderer element in renderers)
                     {
                         element.material = pteMaterial;
@@ -883,7 +883,7 @@ namespace Gunslinger
                         // shipping-container branch.
                         GameObject cachedGO = GameObject.Find("HumanCrate2Mesh");
 
-                        Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>() as Transform[];
+                        Transform[] objs = Resources.FindObjectsOfTypeAll<Transform>();
                         for (int i = 0; i < objs.Length; i++)
                         {
                             if (objs[i].hideFlags == HideFlags.None)
@@ -990,12 +990,12 @@ namespace Gunslinger
                                     waterDef.footstepEffectPrefab = Addressables.LoadAssetAsync<GameObject>("RoR2/Base/Common/VFX/WaterFootstep.prefab").WaitForCompletion();
                                     waterDef.materialSwitchString = "water_shallow";
 
-                                    MeshRenderer[] objRenderers = scaffoldingCrateSupport.transform.GetComponentsInChildren<MeshRenderer>() as MeshRenderer[];
+                                    MeshRenderer[] objRenderers = scaffoldingCrateSupport.transform.GetComponentsInChildren<MeshRenderer>();
                                     foreach (MeshRenderer element in objRenderers)
                                     {
                                         element.material = glassMat;
                                     }
-                                    SurfaceDefProvider[] surfaceSwitch = scaffoldingCrateSupport.transform.GetComponentsInChildren<SurfaceDefProvider>() as SurfaceDefProvider[];
+                                    SurfaceDefProvider[] surfaceSwitch = scaffoldingCrateSupport.transform.GetComponentsInChildren<SurfaceDefProvider>();
                                     foreach (SurfaceDefProvider element in surfaceSwitch)
                                     {
                                         element.surfaceDef = waterDef;
@@ -1004,12 +1004,12 @@ namespace Gunslinger
 
                                     GameObject scaffoldingCrateSupportTwo = UnityEngine.Object.Instantiate(objs[i].gameObject, new Vector3(-625.0018f, -32f, 165), Quaternion.Euler(270, 340, 0), parentGO.transform);
                                     scaffoldingCrateSupportTwo.transform.localScale = new Vector3(3, 5, 1);
-                                    MeshRenderer[] objRendererstwo = scaffoldingCrateSupportTwo.transform.GetComponentsInChildren<MeshRenderer>() as MeshRenderer[];
+                                    MeshRenderer[] objRendererstwo = scaffoldingCrateSupportTwo.transform.GetComponentsInChildren<MeshRenderer>();
                                     foreach (MeshRenderer element in objRendererstwo)
                                     {
                                         element.material = glassMat;
                                     }
-                                    SurfaceDefProvider[] surfaceSwitchTwo = scaffoldingCrateSupportTwo.transform.GetComponentsInChildren<SurfaceDefProvider>() as SurfaceDefProvider[];
+                                    SurfaceDefProvider[] surfaceSwitchTwo = scaffoldingCrateSupportTwo.transform.GetComponentsInChildren<SurfaceDefProvider>();
                                     foreach (SurfaceDefProvider element in surfaceSwitchTwo)
                                     {
                                         element.surfaceDef = waterDef;
@@ -1081,7 +1081,7 @@ namespace Gunslinger
 
 
                         // Each stage recolours its own stalagmites. This one gets snow.
-                        MeshRenderer[] renderers = GameObject.Find("StalagmiteGroup").transform.GetComponentsInChildren<MeshRenderer>() as MeshRenderer[];
+                        MeshRenderer[] renderers = GameObject.Find("StalagmiteGroup").transform.GetComponentsInChildren<MeshRenderer>();
                         foreach (MeshRenderer element in renderers)
                         {
                             element.material = snowMaterial;

@@ -119,7 +119,7 @@ namespace Gunslinger {
                             isCrit = base.RollCrit(),
                             radius = FireBarrage.bulletRadius,
                             smartCollision = true,
-                            damageType = (!(this.hasFired == false) ? DamageType.Generic : (DamageType)0x00080000)
+                            damageType = (this.hasFired ? DamageType.Generic : (DamageType)0x00080000)
 
                         }.Fire();
                     }
@@ -154,7 +154,7 @@ namespace Gunslinger {
                     isCrit = base.RollCrit(),
                     radius = FireBarrage.bulletRadius,
                     smartCollision = true,
-                    damageType = (!(this.hasFired == false) ? DamageType.Generic : (DamageType)0x00080000)
+                    damageType = (this.hasFired ? DamageType.Generic : (DamageType)0x00080000)
                }.Fire();
             }
             // Counted on every instance, since the end check compares this against bulletCount.

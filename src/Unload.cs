@@ -45,8 +45,8 @@ namespace Gunslinger
         internal float maxDuration;
 
         /// <summary>
-        /// critMult and dmgMult are never read here; the per-shot bonuses come from the local num
-        /// and num2 values instead.
+        /// critMult and dmgMult are never read here; the per-shot bonuses come from the local
+        /// critBonus and damageBonus values instead.
         /// </summary>
         internal static float critMult;
         internal static float dmgMult;
@@ -84,10 +84,10 @@ namespace Gunslinger
                     int buffCount = base.characterBody.GetBuffCount(Gunslinger.unloadBuff);
                     // Crit bonus is 1.33 percentage points per stack, so 30 stacks add 39.9 to
                     // critStat.
-                    float num = 1.33f * (float)buffCount;
+                    float critBonus = 1.33f * buffCount;
                     // Damage bonus is 0.05 per stack, so 30 stacks give a 2 + 1.5 = 3.5x damage
                     // coefficient.
-                    float num2 = 0.05f * (float)buffCount;
+                    float damageBonus = 0.05f * buffCount;
                     // The tiers split at 15 and 30 stacks and do not overlap, so exactly one
                     // branch runs.
                     if (buffCount < 15)
@@ -109,32 +109,32 @@ namespace Gunslinger
                     Ray aimRay = base.GetAimRay();
                     if (base.isAuthority)
                     {
-                        BulletAttack obj = new BulletAttack();
+                        BulletAttack bulletAttack = new BulletAttack();
                         {
-                            obj.falloffModel = BulletAttack.FalloffModel.Buckshot;
-                            obj.owner = base.gameObject;
+                            bulletAttack.falloffModel = BulletAttack.FalloffModel.Buckshot;
+                            bulletAttack.owner = base.gameObject;
                             // The drone is the weapon, so the shot starts from the drone while
                             // still aiming along the player's ray.
-                            obj.weapon = seed;
-                            obj.origin = seed.transform.position;
-                            obj.aimVector = aimRay.direction;
-                            obj.minSpread = 0.15f;
-                            obj.maxSpread = 0.3f;
-                            obj.bulletCount = 1U;
-                            obj.procCoefficient = 1f;
+                            bulletAttack.weapon = seed;
+                            bulletAttack.origin = seed.transform.position;
+                            bulletAttack.aimVector = aimRay.direction;
+                            bulletAttack.minSpread = 0.15f;
+                            bulletAttack.maxSpread = 0.3f;
+                            bulletAttack.bulletCount = 1U;
+                            bulletAttack.procCoefficient = 1f;
                             // No filterCallback is set here, so drone hits neither add nor clear
                             // stacks.
-                            obj.damage = base.characterBody.damage * (2f + num2) * multiplier;
-                            obj.force = 200f * (1 + num2) * multiplier;
-                            obj.tracerEffectPrefab = this.tracerEffectPrefab;
-                            obj.hitEffectPrefab = this.hitEffectPrefab;
+                            bulletAttack.damage = base.characterBody.damage * (2f + damageBonus) * multiplier;
+                            bulletAttack.force = 200f * (1 + damageBonus) * multiplier;
+                            bulletAttack.tracerEffectPrefab = this.tracerEffectPrefab;
+                            bulletAttack.hitEffectPrefab = this.hitEffectPrefab;
                             // Crit is rolled against critStat plus the stack bonus; a sum of 100
                             // or more always crits.
-                            obj.isCrit = UnityEngine.Random.Range(0f, 100f) < base.critStat + num;
-                            obj.smartCollision = true;
-                            obj.maxDistance = 300f * multiplier;
-                            obj.smartCollision = true;
-                            obj.Fire();
+                            bulletAttack.isCrit = UnityEngine.Random.Range(0f, 100f) < base.critStat + critBonus;
+                            bulletAttack.smartCollision = true;
+                            bulletAttack.maxDistance = 300f * multiplier;
+                            bulletAttack.smartCollision = true;
+                            bulletAttack.Fire();
                         }
                     }
                 });
@@ -143,8 +143,8 @@ namespace Gunslinger
         {
             // Stacks are read before this shot, so its own hit only changes the next shot.
             int buffCount = base.characterBody.GetBuffCount(Gunslinger.unloadBuff);
-            float num = 1.33f * (float)buffCount;
-            float num2 = 0.05f * (float)buffCount;
+            float critBonus = 1.33f * buffCount;
+            float damageBonus = 0.05f * buffCount;
             if (buffCount < 15)
             {
                 this.tracerEffectPrefab = this.tracerEffectPrefab1;
@@ -174,33 +174,33 @@ namespace Gunslinger
             // Recoil grows with stacks, e.g. 30 stacks make the pitch range -2.5 to -0.5 times the
             // base amplitude.
             if (!Gunslinger.disableMotionSickness.Value)
-                base.AddRecoil((-0.5f + -0.05f * (float)buffCount) * Commando.CommandoWeapon.FirePistol2.recoilAmplitude, (-1f + -0.05f * (float)buffCount) * Commando.CommandoWeapon.FirePistol2.recoilAmplitude, (-0.5f + -0.05f * (float)buffCount) * Commando.CommandoWeapon.FirePistol2.recoilAmplitude, (0.5f + 0.05f * (float)buffCount) * Commando.CommandoWeapon.FirePistol2.recoilAmplitude);
+                base.AddRecoil((-0.5f + -0.05f * buffCount) * Commando.CommandoWeapon.FirePistol2.recoilAmplitude, (-1f + -0.05f * buffCount) * Commando.CommandoWeapon.FirePistol2.recoilAmplitude, (-0.5f + -0.05f * buffCount) * Commando.CommandoWeapon.FirePistol2.recoilAmplitude, (0.5f + 0.05f * buffCount) * Commando.CommandoWeapon.FirePistol2.recoilAmplitude);
             if (base.isAuthority)
             {
-                BulletAttack obj = new BulletAttack();
+                BulletAttack bulletAttack = new BulletAttack();
                 {
-                    obj.falloffModel = BulletAttack.FalloffModel.Buckshot;
-                    obj.owner = base.gameObject;
-                    obj.weapon = base.gameObject;
-                    obj.origin = aimRay.origin;
-                    obj.aimVector = aimRay.direction;
-                    obj.minSpread = 0.15f;
-                    obj.maxSpread = 0.3f;
-                    obj.bulletCount = 1U;
-                    obj.procCoefficient = 1f;
-                    obj.damage = base.characterBody.damage * (2f + num2);
-                    obj.force = 200f * (1 + num2);
-                    obj.tracerEffectPrefab = this.tracerEffectPrefab;
-                    obj.hitEffectPrefab = this.hitEffectPrefab;
-                    obj.muzzleName = this.muzzleString;
-                    obj.isCrit = UnityEngine.Random.Range(0f, 100f) < base.critStat + num;
-                    obj.smartCollision = true;
-                    obj.maxDistance = 300f;
+                    bulletAttack.falloffModel = BulletAttack.FalloffModel.Buckshot;
+                    bulletAttack.owner = base.gameObject;
+                    bulletAttack.weapon = base.gameObject;
+                    bulletAttack.origin = aimRay.origin;
+                    bulletAttack.aimVector = aimRay.direction;
+                    bulletAttack.minSpread = 0.15f;
+                    bulletAttack.maxSpread = 0.3f;
+                    bulletAttack.bulletCount = 1U;
+                    bulletAttack.procCoefficient = 1f;
+                    bulletAttack.damage = base.characterBody.damage * (2f + damageBonus);
+                    bulletAttack.force = 200f * (1 + damageBonus);
+                    bulletAttack.tracerEffectPrefab = this.tracerEffectPrefab;
+                    bulletAttack.hitEffectPrefab = this.hitEffectPrefab;
+                    bulletAttack.muzzleName = this.muzzleString;
+                    bulletAttack.isCrit = UnityEngine.Random.Range(0f, 100f) < base.critStat + critBonus;
+                    bulletAttack.smartCollision = true;
+                    bulletAttack.maxDistance = 300f;
                     // Runs for each thing the bullet passes; a body hit adds a stack, any other
                     // entity resets to 0.
-                    obj.filterCallback += this.lmao;
-                    obj.smartCollision = true;
-                    obj.Fire();
+                    bulletAttack.filterCallback += this.StackOnHit;
+                    bulletAttack.smartCollision = true;
+                    bulletAttack.Fire();
                 }
             }
             base.PlayAnimation("Fire, Override", "Fire", "FireMagnum.playbackRate", this.duration);
@@ -210,7 +210,7 @@ namespace Gunslinger
         /// Always returns true, so the callback never stops the bullet from hitting; it only
         /// changes stacks.
         /// </summary>
-        internal bool lmao(ref BulletAttack.BulletHit bullet)
+        internal bool StackOnHit(ref BulletAttack.BulletHit bullet)
         {
             if (bullet.entityObject)
             {

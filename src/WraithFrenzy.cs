@@ -34,7 +34,7 @@ namespace Gunslinger
                 base.characterBody.AddTimedBuff(Gunslinger.frenzy, 3f);
                 base.characterBody.AddTimedBuff(RoR2Content.Buffs.LifeSteal, 3f);
             }
-            if ((bool)base.characterMotor)
+            if (base.characterMotor)
             {
                 // Only the vertical velocity is replaced, giving a short hop while keeping
                 // horizontal momentum.
@@ -42,12 +42,12 @@ namespace Gunslinger
             }
             AkSoundEngine.PostEvent(Sounds.WraithStep, base.characterBody.gameObject);
             modelTransform = GetModelTransform();
-            if ((bool)modelTransform)
+            if (modelTransform)
             {
                 characterModel = modelTransform.GetComponent<CharacterModel>();
             }
             modelTransform = this.GetModelTransform();
-            if ((bool)modelTransform)
+            if (modelTransform)
             {
                 var temporaryOverlay = modelTransform.gameObject.AddComponent<TemporaryOverlay>();
                 temporaryOverlay.duration = 3f;
@@ -105,7 +105,7 @@ namespace Gunslinger
             // This runs per rendered frame, not per physics tick, so the search rate follows the
             // frame rate.
             HurtBox hurtBox = this.SearchForTarget();
-            if ((bool)hurtBox)
+            if (hurtBox)
             {
                 if (NetworkServer.active)
                 {

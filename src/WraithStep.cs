@@ -44,7 +44,7 @@ namespace Gunslinger
 			HurtBox hurtBox = this.SearchForTarget();
 			// Armour applies only if an enemy is within 20 units of the start position. It is
 			// added on the server, where buffs are authoritative.
-			if ((bool)hurtBox)
+			if (hurtBox)
 			{
 				if (NetworkServer.active)
 				{
@@ -55,7 +55,7 @@ namespace Gunslinger
 			direction = GetAimRay().direction;
 			AkSoundEngine.PostEvent(Sounds.WraithStep, base.characterBody.gameObject);
 			modelTransform = GetModelTransform();
-			if ((bool)modelTransform)
+			if (modelTransform)
 			{
 				characterModel = modelTransform.GetComponent<CharacterModel>();
 				hurtboxGroup = modelTransform.GetComponent<HurtBoxGroup>();
@@ -83,7 +83,7 @@ namespace Gunslinger
 			// With no move input, this falls back to facing, so the vector is never zero before it
 			// is normalized.
 			Vector3 aimDirection = base.inputBank.moveVector == Vector3.zero ? base.characterDirection.forward : base.inputBank.moveVector;
-			return aimDirection.normalized; ;
+			return aimDirection.normalized;
 		}
 
 		private void CreateBlinkEffect(Vector3 origin)
@@ -97,7 +97,7 @@ namespace Gunslinger
 		{
 			base.FixedUpdate();
 			stopwatch += Time.fixedDeltaTime;
-			if (!!base.characterMotor && !!base.characterDirection)
+			if (base.characterMotor && base.characterDirection)
 			{
 				base.characterMotor.velocity = Vector3.zero;
 				// The distance is moveSpeed × speedCoefficient × duration. For example, 7 speed ×
@@ -119,7 +119,7 @@ namespace Gunslinger
 			{
 				CreateBlinkEffect(Util.GetCorePosition(base.gameObject));
                 modelTransform = GetModelTransform();
-                if ((bool)modelTransform)
+                if (modelTransform)
 				{
 					var temporaryOverlay = modelTransform.gameObject.AddComponent<TemporaryOverlay>();
 					temporaryOverlay.duration = 0.6f;
