@@ -206,9 +206,9 @@ namespace Gunslinger {
                     } else {
                         // Each follow-up shot is a new state that carries the remaining count
                         // forward.
-                        var curseBlasterState = new DeadeyePrimary();
-                        curseBlasterState.remainingShots = remainingShots;
-                        outer.SetNextState(curseBlasterState);
+                        var nextShot = new DeadeyePrimary();
+                        nextShot.remainingShots = remainingShots;
+                        outer.SetNextState(nextShot);
                     }
                 }
             }

@@ -52,10 +52,10 @@ namespace Gunslinger
 
             AkSoundEngine.PostEvent(Sounds.snap, self.characterBody.gameObject);
 
-            List<HurtBox> bulls = SearchForTarget(self.characterBody.transform.position);
+            List<HurtBox> targets = SearchForTarget(self.characterBody.transform.position);
             // Shuffles by sorting on a random key per element, then keeps every even index, so
             // about half survive selection; with 5 targets, 3 are killed (indices 0, 2, 4).
-            List<HurtBox> enemies = bulls.OrderBy(a => RoR2Application.rng.nextNormalizedFloat).ToList();
+            List<HurtBox> enemies = targets.OrderBy(a => RoR2Application.rng.nextNormalizedFloat).ToList();
             // Lazy query, evaluated once by the foreach below over the already materialised list.
             IEnumerable<HurtBox> enemyResults = enemies.Where((item, index) => index % 2 == 0);
 
@@ -108,21 +108,21 @@ namespace Gunslinger
             // Cloning the Commando material gives the pickup the game's own shader, whose property
             // names (_EmColor, _EmPower, _NormalTex) are set below from the bundle's
             // standard-shader textures.
-            var foragematerial = Object.Instantiate(Resources.Load<GameObject>("Prefabs/CharacterBodies/CommandoBody").GetComponentInChildren<CharacterModel>().baseRendererInfos[0].defaultMaterial);
-            foragematerial.SetColor("_Color", Color.white);
-            foragematerial.SetTexture("_MainTex", Gunslinger.MainAssetBundle.LoadAsset<Material>("gauntlet").GetTexture("_MainTex"));
-            foragematerial.SetColor("_EmColor", Color.white);
-            foragematerial.SetFloat("_EmPower", 1.8f);
-            foragematerial.SetTexture("_EmTex", Gunslinger.MainAssetBundle.LoadAsset<Material>("gauntlet").GetTexture("_EmissionMap"));
-            foragematerial.SetFloat("_NormalStrength", 1);
-            foragematerial.SetTexture("_NormalTex", Gunslinger.MainAssetBundle.LoadAsset<Material>("gauntlet").GetTexture("_BumpMap"));
+            var gauntletMaterial = Object.Instantiate(Resources.Load<GameObject>("Prefabs/CharacterBodies/CommandoBody").GetComponentInChildren<CharacterModel>().baseRendererInfos[0].defaultMaterial);
+            gauntletMaterial.SetColor("_Color", Color.white);
+            gauntletMaterial.SetTexture("_MainTex", Gunslinger.MainAssetBundle.LoadAsset<Material>("gauntlet").GetTexture("_MainTex"));
+            gauntletMaterial.SetColor("_EmColor", Color.white);
+            gauntletMaterial.SetFloat("_EmPower", 1.8f);
+            gauntletMaterial.SetTexture("_EmTex", Gunslinger.MainAssetBundle.LoadAsset<Material>("gauntlet").GetTexture("_EmissionMap"));
+            gauntletMaterial.SetFloat("_NormalStrength", 1);
+            gauntletMaterial.SetTexture("_NormalTex", Gunslinger.MainAssetBundle.LoadAsset<Material>("gauntlet").GetTexture("_BumpMap"));
 
             gauntletPickupPrefab = Gunslinger.MainAssetBundle.LoadAsset<GameObject>("gauntlet");
             // The pickup display is a networked object, so it needs a NetworkIdentity to spawn.
             gauntletPickupPrefab.AddComponent<NetworkIdentity>();
 
             var renderer = gauntletPickupPrefab.GetComponent<Renderer>();
-            renderer.material = foragematerial;
+            renderer.material = gauntletMaterial;
 
             var meshRenderers = gauntletPickupPrefab.GetComponentsInChildren<MeshRenderer>();
             CharacterModel.RendererInfo[] rendererInfos = new CharacterModel.RendererInfo[meshRenderers.Length];
@@ -130,7 +130,7 @@ namespace Gunslinger
             {
                 rendererInfos[i] = new CharacterModel.RendererInfo
                 {
-                    defaultMaterial = foragematerial,
+                    defaultMaterial = gauntletMaterial,
                     renderer = meshRenderers[i],
                     defaultShadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On,
                     ignoreOverlays = false

@@ -40,9 +40,9 @@ namespace Gunslinger {
 
             if (modelTransform) {
 
-                CharacterModel component = modelTransform.GetComponent<CharacterModel>();
-                if (component) {
-                    ModelSkinController skinController2 = component.GetComponent<ModelSkinController>();
+                CharacterModel characterModel = modelTransform.GetComponent<CharacterModel>();
+                if (characterModel) {
+                    ModelSkinController skinController2 = characterModel.GetComponent<ModelSkinController>();
                     modelSkinController = skinController2;
                     if (skinController2) {
 

@@ -151,10 +151,10 @@ namespace Gunslinger
                         {
                             for (int i = 0; i < BuffCatalog.eliteBuffIndices.Length; i++)
                             {
-                                var val = BuffCatalog.eliteBuffIndices[i];
-                                if (targetBody.HasBuff(val))
+                                var eliteBuff = BuffCatalog.eliteBuffIndices[i];
+                                if (targetBody.HasBuff(eliteBuff))
                                 {
-                                    characterBody.AddBuff(val);
+                                    characterBody.AddBuff(eliteBuff);
                                 }
                             }
                         }
@@ -162,16 +162,16 @@ namespace Gunslinger
                         var theTransform = characterBody.GetComponent<ModelLocator>().modelTransform;
                         if (theTransform)
                         {
-                            var tempMaterial = theTransform.gameObject.AddComponent<TemporaryOverlay>();
+                            var overlay = theTransform.gameObject.AddComponent<TemporaryOverlay>();
                             // With destroyComponentOnEnd set, the overlay removes itself after 999
                             // seconds, fading by the curve from 0.2 alpha to 0 over 1.5 time
                             // units.
-                            tempMaterial.duration = 999f;
-                            tempMaterial.destroyComponentOnEnd = true;
-                            tempMaterial.animateShaderAlpha = true;
-                            tempMaterial.alphaCurve = AnimationCurve.EaseInOut(0f, 0.2f, 1.5f, 0f);
-                            tempMaterial.originalMaterial = Resources.Load<Material>("materials/matecho");
-                            tempMaterial.AddToCharacerModel(theTransform.GetComponent<CharacterModel>());
+                            overlay.duration = 999f;
+                            overlay.destroyComponentOnEnd = true;
+                            overlay.animateShaderAlpha = true;
+                            overlay.alphaCurve = AnimationCurve.EaseInOut(0f, 0.2f, 1.5f, 0f);
+                            overlay.originalMaterial = Resources.Load<Material>("materials/matecho");
+                            overlay.AddToCharacerModel(theTransform.GetComponent<CharacterModel>());
                         }
 
                         // Runs only when a body and targetBody exist; otherwise the master is
@@ -249,16 +249,16 @@ namespace Gunslinger
             Object.Destroy(spawnCard);
         }
 
-        private static void CombatSquad_onMemberDefeatedServer(CharacterMaster arg1, DamageReport arg2)
+        private static void CombatSquad_onMemberDefeatedServer(CharacterMaster member, DamageReport damageReport)
         {
-            if (arg1)
+            if (member)
             {
-                if (arg2.victimBody)
+                if (damageReport.victimBody)
                 {
                     PickupIndex itemIndex = PickupCatalog.FindPickupIndex(WickedRing.WickedRingItemDef.itemIndex);
                     // The ring drops at the defeated body's position and is thrown along its
                     // forward direction at speed 40.
-                    PickupDropletController.CreatePickupDroplet(itemIndex, arg2.victimBody.gameObject.transform.position, arg2.victimBody.gameObject.transform.forward * 40f);
+                    PickupDropletController.CreatePickupDroplet(itemIndex, damageReport.victimBody.gameObject.transform.position, damageReport.victimBody.gameObject.transform.forward * 40f);
                 }
             }
         }
@@ -267,25 +267,24 @@ namespace Gunslinger
         {
             // All five spawn points must exist in the scene; if any is missing, null is returned
             // and the spawn has no target transform.
-            Transform transform = GameObject.Find("SpiritSpawnPoint1")?.transform;
-            Transform transform2 = GameObject.Find("SpiritSpawnPoint2")?.transform;
-            Transform transform3 = GameObject.Find("SpiritSpawnPoint3")?.transform;
-            Transform transform4 = GameObject.Find("SpiritSpawnPoint4")?.transform;
-            Transform transform5 = GameObject.Find("SpiritSpawnPoint5")?.transform;
-            if (transform && transform2 && transform3 && transform4 && transform5)
+            Transform spawnPoint1 = GameObject.Find("SpiritSpawnPoint1")?.transform;
+            Transform spawnPoint2 = GameObject.Find("SpiritSpawnPoint2")?.transform;
+            Transform spawnPoint3 = GameObject.Find("SpiritSpawnPoint3")?.transform;
+            Transform spawnPoint4 = GameObject.Find("SpiritSpawnPoint4")?.transform;
+            Transform spawnPoint5 = GameObject.Find("SpiritSpawnPoint5")?.transform;
+            if (spawnPoint1 && spawnPoint2 && spawnPoint3 && spawnPoint4 && spawnPoint5)
             {
-                Transform[] array = new Transform[]
+                Transform[] spawnPoints = new Transform[]
                 {
-                    transform,
-                     transform2,
-                      transform3,
-                       transform4,
-                        transform5
+                    spawnPoint1,
+                     spawnPoint2,
+                      spawnPoint3,
+                       spawnPoint4,
+                        spawnPoint5
                 };
                 // Random.Range with integers excludes the upper bound, so the index is 0 to 4.
-                int num = UnityEngine.Random.Range(0, array.Length);
-                Transform transform6 = array[num];
-                return transform6;
+                int index = UnityEngine.Random.Range(0, spawnPoints.Length);
+                return spawnPoints[index];
             }
             return null;
         }
@@ -321,7 +320,7 @@ namespace Gunslinger
                     body.baseCrit /= 3f;
                     // Health goes up fourfold while the other stats are divided by three, e.g.
                     // baseMaxHealth 100 becomes 400 and baseDamage 12 becomes 4.
-                    body.baseMaxHealth = body.baseMaxHealth *= 4f;
+                    body.baseMaxHealth *= 4f;
                     body.baseMaxShield /= 3f;
                     body.baseRegen /= 3f;
                     var theTransform = body.GetComponent<ModelLocator>().modelTransform;
@@ -335,13 +334,13 @@ namespace Gunslinger
                             // keeps them.
                             theTransform.GetComponent<CharacterModel>().itemDisplayRuleSet = null;
                         }
-                        var tempMaterial = theTransform.gameObject.AddComponent<TemporaryOverlay>();
-                        tempMaterial.duration = 999f;
-                        tempMaterial.destroyComponentOnEnd = true;
-                        tempMaterial.animateShaderAlpha = true;
-                        tempMaterial.alphaCurve = AnimationCurve.EaseInOut(0f, 0.2f, 1.5f, 0f);
-                        tempMaterial.originalMaterial = Resources.Load<Material>("materials/matecho");
-                        tempMaterial.AddToCharacerModel(theTransform.GetComponent<CharacterModel>());
+                        var overlay = theTransform.gameObject.AddComponent<TemporaryOverlay>();
+                        overlay.duration = 999f;
+                        overlay.destroyComponentOnEnd = true;
+                        overlay.animateShaderAlpha = true;
+                        overlay.alphaCurve = AnimationCurve.EaseInOut(0f, 0.2f, 1.5f, 0f);
+                        overlay.originalMaterial = Resources.Load<Material>("materials/matecho");
+                        overlay.AddToCharacerModel(theTransform.GetComponent<CharacterModel>());
                     }
                     // Returns null when the master has no body yet, and the caller then uses that
                     // null result.
@@ -358,18 +357,18 @@ namespace Gunslinger
             // the spawns below are not visited by this loop.
             for (int i = CharacterMaster.readOnlyInstancesList.Count - 1; i >= 0; i--)
             {
-                var char1 = CharacterMaster.readOnlyInstancesList[i];
+                var master = CharacterMaster.readOnlyInstancesList[i];
                 // A player who is dead and has no body gets no spirits.
-                if (char1.teamIndex == TeamIndex.Player && char1.playerCharacterMasterController && char1.GetBody())
+                if (master.teamIndex == TeamIndex.Player && master.playerCharacterMasterController && master.GetBody())
                 {
                     // The seed is the player's current health truncated to an integer, e.g. 110.7
                     // becomes 110.
-                    var rng = new Xoroshiro128Plus((ulong)char1.GetBody().healthComponent.health);
+                    var rng = new Xoroshiro128Plus((ulong)master.GetBody().healthComponent.health);
                     // Each call builds its own boss squad, so every player gets three one-member
                     // squads, and only the third one drops the ring.
-                    CreateDarkSpirit(char1, rng, false);
-                    CreateDarkSpirit(char1, rng, false);
-                    CreateDarkSpirit(char1, rng, true);
+                    CreateDarkSpirit(master, rng, false);
+                    CreateDarkSpirit(master, rng, false);
+                    CreateDarkSpirit(master, rng, true);
                 }
             }
         }
