@@ -51,7 +51,7 @@ namespace Gunslinger.Controls
             Gun.GunStatus.KeyEntry = e.KeyValue.ToString();
 
             // Either key code submits the quantity, the same as pressing OK.
-            if (e.KeyValue == 134 | e.KeyValue == 13)
+            if (e.KeyValue == 134 | e.KeyValue == (int)Keys.Enter)
             {
                 ProcessQuantity();
             }
