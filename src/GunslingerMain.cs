@@ -42,19 +42,18 @@ namespace Gunslinger {
 
                 CharacterModel characterModel = modelTransform.GetComponent<CharacterModel>();
                 if (characterModel) {
-                    ModelSkinController skinController2 = characterModel.GetComponent<ModelSkinController>();
-                    modelSkinController = skinController2;
-                    if (skinController2) {
+                    modelSkinController = characterModel.GetComponent<ModelSkinController>();
+                    if (modelSkinController) {
 
                         // The skin is picked by comparing its name token, so renaming a skin token
                         // would silently turn these effects off.
-                        if (skinController2.skins[characterBody.skinIndex].nameToken == "GUNSLINGERBODY_LORD_SKIN_NAME") {
+                        if (modelSkinController.skins[characterBody.skinIndex].nameToken == "GUNSLINGERBODY_LORD_SKIN_NAME") {
                             if (!skinEffectOn) {
                                 skinEffectOn = true;
                                 EffectManager.SimpleMuzzleFlash(VFX.Smoke, base.gameObject, "Smoke", false);
                             }
                         }
-                        if (skinController2.skins[characterBody.skinIndex].nameToken == "GUNSLINGERBODY_HOLLOW_SKIN_NAME") {
+                        if (modelSkinController.skins[characterBody.skinIndex].nameToken == "GUNSLINGERBODY_HOLLOW_SKIN_NAME") {
                             if (!skinEffectOn) {
                                 skinEffectOn = true;
                                 EffectManager.SimpleMuzzleFlash(VFX.vastolordeIdleEffect, base.gameObject, "Body", false);
